@@ -1,0 +1,16 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Assets.Source.CodeGenerator.EntityComponents.Components
+{
+    /// <summary>
+    /// Unique integer on the game-state entity; replacing it fires the Self event.
+    /// </summary>
+    [GameState]
+    [Unique]
+    [Event(EventTarget.Self)]
+    public class CascadeComponent : IComponent
+    {
+        public int value;
+    }
+}

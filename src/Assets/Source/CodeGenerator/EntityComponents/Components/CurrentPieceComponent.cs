@@ -1,0 +1,15 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Assets.Source.CodeGenerator.EntityComponents.Components
+{
+    /// <summary>
+    /// Unique flag: at most one current piece. PieceLandedSystem clears it on landing.
+    /// </summary>
+    [Game]
+    [Unique]
+    [Event(EventTarget.Self)]
+    public class CurrentPieceComponent : IComponent
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Assets.Source.CodeGenerator.EntityComponents.Components
+{
+    /// <summary>
+    /// Adding this triggers PieceLandedSystem. MovePieceSystem sets it when a piece reaches its
+    /// row.
+    /// </summary>
+    [Game]
+    [Event(EventTarget.Self)]
+    public class LandedComponent : IComponent
+    {
+    }
+}

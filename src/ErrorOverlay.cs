@@ -1,0 +1,24 @@
+using Entitas;
+using UnityEngine;
+
+/// <summary>
+/// Full-screen overlay shown on the first app error; the message is not displayed.
+/// </summary>
+public class ErrorOverlay : MonoBehaviour, IErrorListener {
+
+    public FlexibleText subtitle;
+
+    void Awake() {
+        var e = Contexts.sharedInstance.app.CreateEntity();
+        e.AddErrorListener(this);
+        gameObject.SetActive(false);
+    }
+
+    public void OnError(AppEntity entity, string value) {
+
+        // Later errors leave it as is; nothing here hides it again.
+        if (!gameObject.activeSelf) {
+            gameObject.SetActive(true);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using Entitas;
+
+public sealed class InputActionContext : Entitas.Context<InputActionEntity> {
+    
+    static Func<IEntity, IAERC> gp;
+
+    public InputActionContext()
+        : base(21, 0, new ContextInfo("InputAction",InputActionComponentsLookup.componentNames,InputActionComponentsLookup.componentTypes), (entity) => new SafeAERC(entity))
+    {
+    }
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+using DG.Tweening;
+using TMPro;
+
+public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener {
+
+	AppEntity _reachabilityListener;
+
+	static IAPService iapService { get { return AppServices.iapService; } }
+	static UserDataService userDataService { get { return AppServices.userDataService; } }
+
+	void Awake()
+	{
+		// The notice starts hidden until a reachability event reports Offline.
+		gameObject.SetActive(false);
+	}
+
+	public void OnReachability(AppEntity entity, Reachability value)
+	{
+		gameObject.SetActive(value == Reachability.Offline);
+	}
+
+	void onPurchase(IIAPProduct product, bool success)
+	{
+		// A successful no-ads purchase hides the notice and drops its listener entity. The null
+		// check makes a repeat purchase harmless.
+		if (product is NoAdsIAPProduct && success) {
+			gameObject.SetActive(false);
+
+			if (_reachabilityListener != null) {
+				_reachabilityListener.Destroy();
+				_reachabilityListener = null;
+			}
+		}
+	}
+
+}

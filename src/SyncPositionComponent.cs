@@ -1,0 +1,15 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+public interface ISyncPosition
+{
+    void UpdateSyncedPosition();
+}
+
+/// <summary>
+/// Has no Event attribute, so no change listener is generated for it.
+/// </summary>
+public class SyncPositionComponent : IComponent
+{
+    public ISyncPosition value;
+}
