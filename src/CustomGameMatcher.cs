@@ -9,7 +9,7 @@ public sealed class CustomGameMatcher {
     public static IMatcher<GameEntity> Piece {
         get {
             if (_matcherPiece == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(27, 28, 30, 32).NoneOf(10, 6, 25);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.Piece, GameComponentsLookup.PieceScore, GameComponentsLookup.PositionX, GameComponentsLookup.PositionY).NoneOf(GameComponentsLookup.Destroyed, GameComponentsLookup.CurrentPiece, GameComponentsLookup.NextPiece);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherPiece = matcher;
             }

@@ -5,4 +5,5 @@ using UnityEngine;
 /// </summary>
 public interface ISyncPosition {
 	Vector3 position { get; }
+	void UpdateSyncedPosition();
 }

@@ -1,13 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-public interface IPopup
-{
-    string id { get; }
-    void Show(Action onComplete);
-    void Hide(Action onComplete);
-}
-
 /// <summary>
 /// Stack-based popups: only the top popup is shown, and pushing a new one hides the current one
 /// first.
@@ -28,7 +21,7 @@ public class PopupService
         _popups.Add(popup.id, popup);
     }
 
-    public IPopup Push(string id, Action onComplete)
+    public IPopup Push(string id, Action onComplete = null)
     {
         if (_popupStack.Count == 0)
         {
@@ -44,7 +37,7 @@ public class PopupService
         return _popups[id];
     }
     
-    public void Pop(Action onComplete)
+    public void Pop(Action onComplete = null)
     {
         if (_popupStack.Count == 0)
         {

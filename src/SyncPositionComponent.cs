@@ -1,11 +1,6 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-public interface ISyncPosition
-{
-    void UpdateSyncedPosition();
-}
-
 /// <summary>
 /// Has no Event attribute, so no change listener is generated for it.
 /// </summary>

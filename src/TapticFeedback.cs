@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Declaration order matters: Queue keeps the greater value, and ExecuteQueue subtracts one to skip
-/// None.
+/// None. None is the zero default; the others map to success, warning and error outcomes.
 /// </summary>
 public enum NotificationFeedback {
     None,
@@ -11,6 +11,9 @@ public enum NotificationFeedback {
     Error
 }
 
+/// <summary>
+/// None is the zero default; Light through Heavy rise in strength.
+/// </summary>
 public enum ImpactFeedback {
     None,
     Light,
@@ -20,6 +23,9 @@ public enum ImpactFeedback {
     Soft
 }
 
+/// <summary>
+/// Only None and Medium exist, unlike ImpactFeedback's full range of strengths.
+/// </summary>
 public enum SelectionFeedback
 {
     None,

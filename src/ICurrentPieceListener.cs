@@ -1,0 +1,6 @@
+using Entitas;
+
+/// <summary>
+/// Called when CurrentPiece is added to a game entity.
+/// </summary>
+public interface ICurrentPieceListener { void OnCurrentPiece(GameEntity entity); }

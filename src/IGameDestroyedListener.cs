@@ -1,0 +1,6 @@
+using Entitas;
+
+/// <summary>
+/// Called when Destroyed is added to a game entity.
+/// </summary>
+public interface IGameDestroyedListener { void OnDestroyed(GameEntity entity); }

@@ -1,0 +1,6 @@
+using Entitas;
+
+/// <summary>
+/// Called when Initialized is added to a app entity.
+/// </summary>
+public interface IInitializedListener { void OnInitialized(AppEntity entity); }

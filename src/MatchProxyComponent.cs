@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// One group of matching pieces found while resolving the board; not unique.
+/// </summary>
+[GameState]
+public sealed class MatchProxyComponent : IComponent {
+
+    public GameEntity[] value;
+}

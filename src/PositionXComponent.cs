@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Board column of a piece.
+/// </summary>
+[Game, Event(EventTarget.Self)]
+public sealed class PositionXComponent : IComponent {
+
+    public int value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique, Event(EventTarget.Any)]
+public sealed class ResumeGameCountdownComponent : IComponent {
+}

@@ -1,0 +1,4 @@
+// Stand-in for Tenjin's Android implementation: behaves as BaseTenjin.
+public class AndroidTenjin : BaseTenjin
+{
+}
