@@ -1,4 +1,54 @@
-public static class Program {
-    public static void Main(string[] args) {
+using System;
+using System.IO;
+
+/// <summary>
+/// Starts the game as the player would, then reads one player action a line from standard input
+/// and prints what the screen shows after each. Actions: tap COLUMN [ROW], press BUTTON,
+/// wait SECONDS, background, foreground, restart (close and reopen the app), quit.
+/// </summary>
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        var prefsPath = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "game-prefs.json");
+        var country = Environment.GetEnvironmentVariable("GAME_COUNTRY") ?? "US";
+        var host = new GameHost();
+        host.Start(prefsPath, country);
+        Console.WriteLine(host.Screen());
+
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            var words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0 || words[0].StartsWith("#")) continue;
+            Console.WriteLine("> " + line.Trim());
+            switch (words[0])
+            {
+                case "tap":
+                    host.Tap(int.Parse(words[1]), words.Length > 2 ? int.Parse(words[2]) : -1);
+                    break;
+                case "press":
+                    if (!host.Press(words[1])) Console.WriteLine("(no button " + words[1] + " showing)");
+                    break;
+                case "wait":
+                    host.Wait(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture));
+                    break;
+                case "background":
+                    host.Background();
+                    break;
+                case "foreground":
+                    host.Foreground();
+                    break;
+                case "restart":
+                    host.Start(prefsPath, country);
+                    break;
+                case "quit":
+                    return;
+                default:
+                    Console.WriteLine("(unknown action)");
+                    continue;
+            }
+            Console.WriteLine(host.Screen());
+        }
     }
 }
