@@ -6,7 +6,7 @@ public sealed class GameCleanupSystems : Feature {
     public GameCleanupSystems(Contexts contexts) {
         Add(new RemoveCollisionProxyGameSystem(contexts));
         Add(new RemoveDamageProxyGameSystem(contexts));
-        Add(new RemoveDestroyedGameSystem(contexts));
+        Add(new DestroyDestroyedGameSystem(contexts));
         Add(new RemoveMergedGameSystem(contexts));
         Add(new RemoveMovedBecauseOfMergeGameSystem(contexts));
     }

@@ -4,7 +4,8 @@
 public sealed class GameStateCleanupSystems : Feature {
 
     public GameStateCleanupSystems(Contexts contexts) {
-        Add(new RemoveDestroyedGameStateSystem(contexts));
+        Add(new DestroyDestroyedGameStateSystem(contexts));
+        Add(new DestroyMatchProxyGameStateSystem(contexts));
         Add(new DestroyPieceScoreBoostNoAdAvailableGameStateSystem(contexts));
         Add(new DestroyRemovePieceBoostNoAdAvailableGameStateSystem(contexts));
         Add(new DestroyScoreMultiplierBoostNoAdAvailableGameStateSystem(contexts));

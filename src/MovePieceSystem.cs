@@ -41,6 +41,10 @@ public sealed class MovePieceSystem : IExecuteSystem
                     movePieces();
                     _contexts.gameState.ResetCooldown();
                 }
+                else
+                {
+                    _contexts.gameState.ReplaceMoveCooldown(moveCooldown.tick - 1, moveCooldown.increaseEvery, moveCooldown.increases);
+                }
             }
         }
     }

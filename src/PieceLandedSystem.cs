@@ -25,6 +25,7 @@ public sealed class PieceLandedSystem : ReactiveSystem<GameEntity>
         foreach (var piece in entities)
         {
             piece.isCurrentPiece = false;
+            piece.isDropping = false;
             piece.doAttemptMerge = true;
         }
     }
