@@ -7,8 +7,11 @@ using Entitas;
 /// </summary>
 public sealed class RoundXpLevelSystem : ReactiveSystem<GameStateEntity>
 {
+    readonly Contexts _contexts;
+
     public RoundXpLevelSystem(Contexts contexts) : base(contexts.gameState)
     {
+        _contexts = contexts;
     }
 
     private static ConfigService configService => AppServices.configService;
@@ -25,5 +28,13 @@ public sealed class RoundXpLevelSystem : ReactiveSystem<GameStateEntity>
 
     protected override void Execute(List<GameStateEntity> entities)
     {
+        // Each score gain during a round is worth xp events; the fewer ticks are left of the forced
+        // level-up interval, the bigger the step.
+        if (_contexts.gameState.isRoundStarted)
+        {
+            var totalXpEvents = _contexts.gameState.totalXpEvents.value;
+            var step = XpLevelHelper.instance.GetTimeBasedXpStep(_contexts.gameState.levelUpTimeInterval.value, totalXpEvents);
+            _contexts.gameState.ReplaceTotalXpEvents(totalXpEvents + step);
+        }
     }
 }
