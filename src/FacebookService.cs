@@ -10,10 +10,10 @@ public class FacebookService : IAsyncService {
     public void Initialize(Action<IAsyncService> onInitialized) {
         _onInitialized = onInitialized;
 
-        // If the SDK is already initialized, onInitialized is never called and the service
-        // initializer is never notified for this service.
         if (!FB.IsInitialized) {
             FB.Init(onInitComplete, onHideUnity);
+        } else {
+            onInitComplete();
         }
     }
 

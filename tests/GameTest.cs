@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test launches the game through the example's host, with its own PlayerPrefs file.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    protected readonly GameHost host = new GameHost();
+    protected readonly string prefsPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid() + ".json");
+
+    protected Contexts contexts => Contexts.sharedInstance;
+
+    public void Dispose()
+    {
+        UnityEngine.PlayerPrefs.filePath = null;
+        File.Delete(prefsPath);
+    }
+
+    protected void launch(string country = "US")
+    {
+        host.Start(prefsPath, country);
+    }
+
+    /// <summary>
+    /// A first launch with the tutorial played through, its level-up popup closed.
+    /// </summary>
+    protected void launchAfterTutorial()
+    {
+        launch();
+        foreach (var column in new[] { 2, 2, 1, 2, 1 }) host.Tap(column);
+        host.Press("LevelUp.closeButton");
+    }
+
+    protected string pieceAt(int column, int row)
+    {
+        return host.Board().Where(p => p.column == column && p.row == row).Select(p => p.text).FirstOrDefault();
+    }
+}
