@@ -36,6 +36,24 @@ public abstract class GameTest : IDisposable
         host.Press("LevelUp.closeButton");
     }
 
+    /// <summary>
+    /// Puts a landed piece on the board through the game's own entity service.
+    /// </summary>
+    protected void place(int column, int row, int score)
+    {
+        GameServices.entityService.CreatePiece(column, row, score);
+    }
+
+    /// <summary>
+    /// Lets the board resolve once, as after a landing, so placed pieces stop trying to merge.
+    /// </summary>
+    protected void settle()
+    {
+        host.Wait(0.1f);
+        contexts.inputAction.CreateResolveBoard();
+        host.Wait(0.5f);
+    }
+
     protected string pieceAt(int column, int row)
     {
         return host.Board().Where(p => p.column == column && p.row == row).Select(p => p.text).FirstOrDefault();

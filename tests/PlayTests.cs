@@ -59,5 +59,7 @@ public class PlayTests : GameTest
         Assert.Equal("2", host.find<LiveXPController>().levelLeftLabel.text);
         host.Press("LevelUp.closeButton");
         Assert.DoesNotContain("LevelUp", host.Showing());
+        Assert.Equal(2, contexts.gameState.lifetimeMultiplier.value);
+        Assert.Equal("x2", host.find<UIOverlayController>().lifetimeMultiplierLabel.text);
     }
 }

@@ -1,0 +1,93 @@
+using System.Linq;
+using System.Numerics;
+using Xunit;
+
+/// <summary>
+/// The rules the jobs rest on: merging, scoring, validation of moves and drops, xp levels.
+/// </summary>
+public class RuleTests : GameTest
+{
+    [Fact]
+    public void XpLevelHelperCountsLevelsProgressAndTimeBasedSteps()
+    {
+        var helper = new XpLevelHelper(new[] { 10, 20, 30 }, 5);
+
+        helper.SetTotalEvents(35);
+        Assert.Equal(3, helper.xp);
+        Assert.Equal(5f / 30f, helper.progress, 3);
+        Assert.Equal(25, helper.remainingXpToNextLevel);
+        Assert.Equal(0, helper.xpGains);
+        Assert.Equal(30, helper.GetTotalEventsWithLostProgress(35));
+
+        helper.SetTotalEvents(95);
+        Assert.Equal(5, helper.xp);
+        Assert.Equal(2, helper.xpGains);
+
+        Assert.Equal(1, helper.GetTimeBasedXpStep(100, 95));
+        Assert.Equal(5, helper.GetTimeBasedXpStep(0, 95));
+        Assert.Equal(3, helper.GetTimeBasedXpStep(22, 95));
+    }
+
+    [Fact]
+    public void ThreeEqualPiecesMergeIntoOneAndTheCascadeMultipliesTheScore()
+    {
+        launchAfterTutorial();
+        place(3, 0, 2);
+        place(4, 0, 1);
+        place(4, 1, 2);
+        place(2, 0, 4);
+        settle();
+        contexts.game.currentPieceEntity.ReplacePieceScore(2);
+        var lifetime = contexts.gameState.lifetimeMultiplier.value;
+        var score = contexts.gameState.score.value;
+
+        host.Tap(3);
+        host.Wait(1f);
+
+        Assert.Equal("32", pieceAt(3, 0));
+        Assert.Null(pieceAt(2, 0));
+        Assert.Null(pieceAt(4, 1));
+        Assert.Equal("2", pieceAt(4, 0));
+        Assert.Equal(score + 16 * (1 + lifetime) + 32 * (2 + lifetime), contexts.gameState.score.value);
+        Assert.Equal(0, contexts.gameState.cascade.value);
+    }
+
+    [Fact]
+    public void WildcardMergesWithItsHighestNeighbourOnly()
+    {
+        launchAfterTutorial();
+        place(2, 0, 1);
+        place(2, 1, 4);
+        place(3, 0, 2);
+        place(4, 0, 1);
+        place(4, 1, 3);
+        settle();
+        var piece = contexts.game.currentPieceEntity;
+        piece.RemovePieceScore();
+        piece.isWildcardPiece = true;
+
+        host.Tap(3);
+        host.Wait(1f);
+
+        Assert.Equal("32", pieceAt(3, 1));
+        Assert.Null(pieceAt(2, 1));
+        Assert.Equal("8", pieceAt(4, 1));
+        Assert.Equal("4", pieceAt(3, 0));
+    }
+
+    [Fact]
+    public void MovesAndDropsAreRefusedWhilePausedOrPastAStackAsHighAsThePiece()
+    {
+        launchAfterTutorial();
+        for (var row = 0; row < 7; row++) place(3, row, 1 + row % 2);
+
+        host.Tap(4);
+        Assert.DoesNotContain(host.Board(), p => p.column == 4);
+
+        Assert.True(host.Press("pauseButton"));
+        var board = host.Board();
+        host.Tap(0);
+        Assert.Equal(board, host.Board());
+        Assert.Contains("MainMenu", host.Showing());
+    }
+}
