@@ -4,7 +4,9 @@ using System.IO;
 /// <summary>
 /// Starts the game as the player would, then reads one player action a line from standard input
 /// and prints what the screen shows after each. Actions: tap COLUMN [ROW], press BUTTON,
-/// wait SECONDS, background, foreground, restart (close and reopen the app), quit.
+/// wait SECONDS, background, foreground, restart (close and reopen the app), quit; and for the
+/// ad stand-in: ads fail / ads ok (ad loads fail or succeed from now on). Env: GAME_COUNTRY,
+/// GAME_ONLINE_ONLY=1, GAME_PING_HOST, GAME_LOG=debug (print debug log lines, e.g. DebugTracker's).
 /// </summary>
 public static class Program
 {
@@ -12,8 +14,11 @@ public static class Program
     {
         var prefsPath = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "game-prefs.json");
         var country = Environment.GetEnvironmentVariable("GAME_COUNTRY") ?? "US";
+        var onlineOnly = Environment.GetEnvironmentVariable("GAME_ONLINE_ONLY") == "1";
+        var pingHost = Environment.GetEnvironmentVariable("GAME_PING_HOST");
+        if (Environment.GetEnvironmentVariable("GAME_LOG") == "debug") DesperateDevs.Logging.fabl.level = DesperateDevs.Logging.LogLevel.Debug;
         var host = new GameHost();
-        host.Start(prefsPath, country);
+        host.Start(prefsPath, country, onlineOnly, pingHost);
         Console.WriteLine(host.Screen());
 
         string line;
@@ -40,7 +45,10 @@ public static class Program
                     host.Foreground();
                     break;
                 case "restart":
-                    host.Start(prefsPath, country);
+                    host.Start(prefsPath, country, onlineOnly, pingHost);
+                    break;
+                case "ads":
+                    GoogleMobileAds.Api.MobileAds.failLoads = words[1] == "fail";
                     break;
                 case "quit":
                     return;

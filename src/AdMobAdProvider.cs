@@ -34,8 +34,8 @@ public class AdMobAdProvider : IAdProvider {
         _userDataService = userDataService;
         _trackingService = trackingService;
 
-        // Any recorded consent answer is passed to the mediation networks as consent.
-        setGdprConsent(userDataService.gdprConsent != (int)GdprConsent.Unknown);
+        // Only an accepted answer is passed to the mediation networks as consent.
+        setGdprConsent(userDataService.gdprConsent == (int)GdprConsent.Granted);
 
         var appId = configService.servicesConfig.adMob_appId_android;
         // Must run before any ad objects are created below.
@@ -55,8 +55,8 @@ public class AdMobAdProvider : IAdProvider {
     private AdRequest buildRequest() {
         var requestBuilder = new AdRequest.Builder();
 
-        // "npa" = "1" requests non-personalized ads while consent is unknown.
-        if (_userDataService.gdprConsent == (int)GdprConsent.Unknown)
+        // "npa" = "1" requests non-personalized ads unless consent was given.
+        if (_userDataService.gdprConsent != (int)GdprConsent.Granted)
             requestBuilder.AddExtra("npa", "1");
 
         foreach(var device in _configService.servicesConfig.adMobTestDevices) {

@@ -11,6 +11,10 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener {
 
 	void Awake()
 	{
+		_reachabilityListener = Contexts.sharedInstance.app.CreateEntity();
+		_reachabilityListener.AddReachabilityListener(this);
+		iapService.OnPurchase += onPurchase;
+
 		// The notice starts hidden until a reachability event reports Offline.
 		gameObject.SetActive(false);
 	}
