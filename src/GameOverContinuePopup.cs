@@ -74,7 +74,7 @@ public class GameOverContinuePopup : AbstractPopup, IGameOverListener, ICommandG
 		continueButton.interactable = false;
 
 		adService.ShowInterstitial(() => {
-			_contexts.inputAction.CreateGameOverGiveUp();
+			_contexts.inputAction.CreateGameOverContinue();
 		});
 	}
 

@@ -67,9 +67,9 @@ public sealed class GameOverSystem : ReactiveSystem<GameStateEntity>
             trackingService.TrackTenRoundsPlayed();
         }
 
-        // Piece count per score, in ascending order. This assumes at least one piece exists, or
-        // First and Last throw.
-        var distribution = _pieces.AsEnumerable().GroupBy(p => p.pieceScore.value).OrderBy(g => g.Key).ToDictionary(e => e.Key, e => e.Count());
+        // Piece count per score, in ascending order; wildcards carry no score and are left out.
+        // This assumes at least one scored piece exists, or First and Last throw.
+        var distribution = _pieces.AsEnumerable().Where(p => p.hasPieceScore).GroupBy(p => p.pieceScore.value).OrderBy(g => g.Key).ToDictionary(e => e.Key, e => e.Count());
         int maxValue = distribution.Last().Key;
 
         // Simulates merging every pair upward. Each pair at score i becomes one piece at i+1, and
@@ -99,7 +99,7 @@ public sealed class GameOverSystem : ReactiveSystem<GameStateEntity>
         }
 
         // for next round
-        int nextRoundFirstPieceScore = _pieces.AsEnumerable().Max(e => e.pieceScore.value);
+        int nextRoundFirstPieceScore = _pieces.AsEnumerable().Where(p => p.hasPieceScore).Max(e => e.pieceScore.value);
         // The next round starts at the larger of the highest existing piece and one below the best
         // merge result.
         nextRoundFirstPieceScore = System.Math.Max(nextRoundFirstPieceScore, maxValue - 1);

@@ -118,9 +118,13 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
 
     public void OnGameOver(GameStateEntity entity)
     {
-        // Gives the game-over presentation 1.55 seconds before a restart is commanded. Invoke
-        // looks the method up by name, so renaming startNextRound breaks this call silently.
-        Invoke("startNextRound", 1.55f);
+        // Once no continue remains, gives the game-over presentation 1.55 seconds before a restart
+        // is commanded. Invoke looks the method up by name, so renaming startNextRound breaks this
+        // call silently.
+        if (_contexts.gameState.lostCount.value >= configService.gameConfig.continues)
+        {
+            Invoke("startNextRound", 1.55f);
+        }
     }
 
     void startNextRound()
