@@ -13,10 +13,19 @@ public abstract class GameTest : IDisposable
     protected readonly GameHost host = new GameHost();
     protected readonly string prefsPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid() + ".json");
 
+    protected readonly StringWriter output = new StringWriter();
+    readonly TextWriter _console = Console.Out;
+
     protected Contexts contexts => Contexts.sharedInstance;
+
+    protected GameTest()
+    {
+        Console.SetOut(output);
+    }
 
     public void Dispose()
     {
+        Console.SetOut(_console);
         UnityEngine.PlayerPrefs.filePath = null;
         File.Delete(prefsPath);
     }
@@ -52,6 +61,18 @@ public abstract class GameTest : IDisposable
         host.Wait(0.1f);
         contexts.inputAction.CreateResolveBoard();
         host.Wait(0.5f);
+    }
+
+    /// <summary>
+    /// Stacks the spawn column below the current piece, which then lands on the spawn cell.
+    /// </summary>
+    protected void fillSpawnColumn()
+    {
+        var piece = contexts.game.currentPieceEntity;
+        piece.ReplacePositionY(6);
+        piece.ReplacePieceScore(5);
+        for (var row = 0; row < 6; row++) place(2, row, 1 + row % 2);
+        host.Wait(1f);
     }
 
     protected string pieceAt(int column, int row)

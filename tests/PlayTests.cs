@@ -63,3 +63,102 @@ public class PlayTests : GameTest
         Assert.Equal("x2", host.find<UIOverlayController>().lifetimeMultiplierLabel.text);
     }
 }
+
+public class RoundTests : GameTest
+{
+    [Fact]
+    public void GameOverOffersAContinueThatClearsTheTopRowsAndCountsDown()
+    {
+        launchAfterTutorial();
+        fillSpawnColumn();
+
+        Assert.True(contexts.gameState.isGameOver);
+        Assert.Contains("Continue", host.Showing());
+        host.Wait(2f);
+        Assert.True(contexts.gameState.isGameOver);
+
+        Assert.True(host.Press("Continue.continueButton"));
+        Assert.True(contexts.gameState.isResumeGameCountdown);
+        Assert.Contains(host.find<ResumeGameCountownPopup>().timerIndicator.text, new[] { "3", "2", "1" });
+        Assert.DoesNotContain(host.Board(), p => p.row > 2 && p.row < 6);
+        host.Wait(4f);
+
+        Assert.False(contexts.gameState.isGameOver);
+        Assert.Equal(1, contexts.gameState.lostCount.value);
+        Assert.True(contexts.game.isCurrentPiece);
+    }
+
+    [Fact]
+    public void GameOverWithNoContinueLeftEndsTheRoundAndStartsTheNext()
+    {
+        launchAfterTutorial();
+        contexts.gameState.ReplaceLostCount(1);
+        fillSpawnColumn();
+
+        Assert.DoesNotContain("Continue", host.Showing());
+        host.Wait(2f);
+
+        Assert.False(contexts.gameState.isGameOver);
+        Assert.True(contexts.gameState.isRoundStarted);
+        Assert.Equal(new[] { (2, 6, "32") }, host.Board().Where(p => p.row == 6));
+        Assert.Single(host.Board());
+    }
+
+    [Fact]
+    public void PauseButtonFreezesTheRoundUntilTheMenuResumesIt()
+    {
+        launchAfterTutorial();
+
+        Assert.True(host.Press("pauseButton"));
+        Assert.Contains("MainMenu", host.Showing());
+        var board = host.Board();
+        host.Wait(3f);
+        Assert.Equal(board, host.Board());
+
+        Assert.True(host.Press("MainMenu.playButton"));
+        Assert.DoesNotContain("MainMenu", host.Showing());
+        host.Wait(3f);
+        Assert.NotEqual(board, host.Board());
+    }
+
+    [Fact]
+    public void GoingToTheBackgroundPausesTheRound()
+    {
+        launchAfterTutorial();
+
+        host.Background();
+        host.Foreground();
+
+        Assert.True(contexts.gameState.hasGamePaused);
+        Assert.Contains("MainMenu", host.Showing());
+        Assert.Contains("session_end", output.ToString());
+    }
+
+    [Fact]
+    public void RestartButtonStartsAFreshRound()
+    {
+        launchAfterTutorial();
+        host.Tap(0);
+
+        Assert.True(host.Press("restartButton"));
+
+        Assert.Single(host.Board());
+        Assert.True(contexts.game.isCurrentPiece);
+        Assert.Contains("restart", output.ToString());
+    }
+
+    [Fact]
+    public void ReopenedAppShowsTheMenuAndPlayRestoresTheSavedBoard()
+    {
+        launchAfterTutorial();
+        host.Tap(0);
+        host.Wait(2f);
+        var board = host.Board().Where(p => p.column != 2).ToList();
+
+        launch();
+        Assert.Contains("MainMenu", host.Showing());
+        Assert.True(host.Press("MainMenu.playButton"));
+
+        Assert.Equal(board, host.Board().Where(p => p.column != 2));
+    }
+}
