@@ -115,6 +115,7 @@ namespace UnityEngine
             Input.reset();
             SceneManager.reset();
             Application.reset();
+            Analytics.Analytics.reset();
             EventSystem.current = null;
         }
 

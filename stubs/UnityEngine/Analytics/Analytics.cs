@@ -27,6 +27,13 @@ namespace UnityEngine.Analytics
             Console.WriteLine("[Analytics] " + customEventName + data);
             return AnalyticsResult.Ok;
         }
+
+        // A new launch starts with the settings' defaults.
+        internal static void reset()
+        {
+            enabled = deviceStatsEnabled = PerformanceReporting.enabled = true;
+            limitUserTracking = false;
+        }
     }
 
     public static class PerformanceReporting

@@ -1,0 +1,233 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using DesperateDevs.Logging;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using Xunit;
+
+/// <summary>
+/// The jobs around the play: menus, settings, themes, rating, consent, ads, purchases,
+/// reachability, errors and tracking.
+/// </summary>
+public class AroundTests : GameTest
+{
+    /// <summary>
+    /// Plays frames while a real request may still be on its way, for at most a few seconds.
+    /// </summary>
+    void waitFor(Func<bool> condition)
+    {
+        for (var i = 0; i < 100 && !condition(); i++) {
+            Thread.Sleep(30);
+            host.Wait(0.1f);
+        }
+    }
+
+    void openMenu()
+    {
+        launchAfterTutorial();
+        launch();
+        Assert.Contains("MainMenu", host.Showing());
+    }
+
+    [Fact]
+    public void MainMenuOpensTheXpromoLinkAndStartsPlay()
+    {
+        openMenu();
+
+        Assert.True(host.Press("MainMenu.xpromoButton"));
+        Assert.Contains("OpenURL market://details?id=com.example.otherpuzzle", output.ToString());
+
+        Assert.True(host.Press("MainMenu.playButton"));
+        Assert.Empty(host.Showing());
+        Assert.True(contexts.gameState.isRoundStarted);
+    }
+
+    [Fact]
+    public void PopupsStackOverEachOtherAndCloseBackDown()
+    {
+        openMenu();
+
+        host.Press("MainMenu.settingsButton");
+        Assert.Equal(new[] { "Settings" }, host.Showing());
+        host.Press("Settings.themeButton");
+        Assert.Equal(new[] { "Themes" }, host.Showing());
+        host.Press("Themes.closeButton");
+        Assert.Equal(new[] { "Settings" }, host.Showing());
+        host.Press("Settings.closeButton");
+        Assert.Equal(new[] { "MainMenu" }, host.Showing());
+    }
+
+    [Fact]
+    public void SettingsTurnSoundAndVibrationOffAndOn()
+    {
+        openMenu();
+        host.Press("MainMenu.settingsButton");
+
+        host.Press("Settings.soundButton");
+        Assert.False(AppServices.userDataService.sound);
+        Assert.True(GameServices.audioService.mute);
+        host.Press("Settings.soundButton");
+        Assert.False(GameServices.audioService.mute);
+
+        host.Press("Settings.vibrationButton");
+        var vibrations = Handheld.vibrations;
+        AppServices.deviceVibrationService.Vibrate();
+        Assert.Equal(vibrations, Handheld.vibrations);
+        host.Press("Settings.vibrationButton");
+        AppServices.deviceVibrationService.Vibrate();
+        Assert.Equal(vibrations + 1, Handheld.vibrations);
+    }
+
+    [Fact]
+    public void ChosenThemeRecoloursAndIsKeptAfterReopening()
+    {
+        openMenu();
+        host.Press("MainMenu.settingsButton");
+        host.Press("Settings.themeButton");
+
+        Assert.True(host.Press("ThemePaper.selectButton"));
+
+        Assert.Equal("Paper", AppServices.themeService.currentTheme.name);
+        Assert.Equal(AppServices.themeService.currentTheme.camColor, Camera.main.backgroundColor);
+        launch();
+        Assert.Equal("Paper", AppServices.themeService.currentTheme.name);
+    }
+
+    [Fact]
+    public void RatePopupComesAtTheConfiguredLevel()
+    {
+        launchAfterTutorial();
+
+        contexts.gameState.ReplaceTotalXpEvents(12);
+        host.Wait(1f);
+        Assert.Contains("Rate", host.Showing());
+
+        Assert.True(host.Press("Rate.rateNowButton"));
+        Assert.True(AppServices.userDataService.rate);
+        Assert.Contains("OpenURL market://details?id=com.example.game", output.ToString());
+        Assert.DoesNotContain("Rate", host.Showing());
+    }
+
+    [Fact]
+    public void ConsentIsAskedWhereTheCountryNeedsItAndReachesAdsAndTracking()
+    {
+        launch("DE");
+        Assert.Equal(new[] { "GDPR" }, host.Showing());
+        Assert.Empty(host.Board());
+
+        Assert.True(host.Press("GDPR.okButton"));
+
+        Assert.Equal((int)GdprConsent.Granted, AppServices.userDataService.gdprConsent);
+        Assert.Contains("[Tenjin] opted in", output.ToString());
+        Assert.Contains("(local-banner, personalized)", output.ToString());
+        Assert.Single(host.Board());
+    }
+
+    [Fact]
+    public void DeclinedConsentKeepsAdsNonPersonalizedAndOptsOutOfTracking()
+    {
+        launch("DE");
+
+        host.Press("GDPR.closeButton");
+
+        Assert.Equal((int)GdprConsent.Denied, AppServices.userDataService.gdprConsent);
+        Assert.Contains("[Tenjin] opted out", output.ToString());
+        Assert.Contains("(local-banner, non-personalized)", output.ToString());
+    }
+
+    [Fact]
+    public void BannerShowsAtStartAndAnInterstitialOnResume()
+    {
+        launchAfterTutorial();
+        Assert.Contains("[Ads] banner at Bottom loaded", output.ToString());
+
+        host.Press("pauseButton");
+        host.Press("MainMenu.playButton");
+
+        Assert.Contains("[Ads] interstitial shown and closed", output.ToString());
+    }
+
+    [Fact]
+    public void PurchasesAreDeclinedAndUnverifiedReceiptsGrantNothing()
+    {
+        openMenu();
+
+        Assert.True(host.Press("MainMenu.noAdsButton"));
+        Assert.Contains("declined", output.ToString());
+        Assert.False(AppServices.userDataService.noAds);
+        Assert.True(host.find<MainMenuPopup>().noAdsButton.gameObject.activeInHierarchy);
+
+        UnityPurchasing.CompletePurchaseForTest(Application.identifier + ".boost_1", "{}");
+        host.Wait(0.5f);
+        Assert.Equal(0, contexts.gameState.purchasedBoosts.value);
+        Assert.False(contexts.app.isAsyncLoading);
+    }
+
+    [Fact]
+    public void OnlineOnlyGameShowsTheReachabilityOverlayUntilThePingHostAnswers()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        host.Start(prefsPath, "US", true, "http://127.0.0.1:" + port + "/");
+        waitFor(() => host.Showing().Contains("Reachability"));
+        Assert.Contains("Reachability", host.Showing());
+
+        using var server = new HttpListener();
+        server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        server.Start();
+        Task.Run(() => {
+            for (var i = 0; i < 3 && server.IsListening; i++) {
+                var context = server.GetContext();
+                context.Response.StatusCode = 200;
+                context.Response.Close();
+            }
+        });
+        host.Wait(5f);
+        waitFor(() => !host.Showing().Contains("Reachability"));
+
+        Assert.DoesNotContain("Reachability", host.Showing());
+        server.Stop();
+    }
+
+    [Fact]
+    public void AnErrorShowsTheErrorOverlayAndLoadingShowsTheSpinner()
+    {
+        launchAfterTutorial();
+
+        UnityEngine.Debug.LogException(new InvalidOperationException("lost"));
+        contexts.app.isAsyncLoading = true;
+        host.Wait(0.1f);
+
+        Assert.Contains("Error", host.Showing());
+        Assert.Contains("AsyncWaiting", host.Showing());
+        contexts.app.isAsyncLoading = false;
+        host.Wait(0.1f);
+        Assert.DoesNotContain("AsyncWaiting", host.Showing());
+    }
+
+    [Fact]
+    public void TrackingEventsReachTheFourTrackers()
+    {
+        fabl.level = LogLevel.Debug;
+        try
+        {
+            launchAfterTutorial();
+        }
+        finally
+        {
+            fabl.level = LogLevel.Info;
+        }
+
+        var log = output.ToString();
+        Assert.Contains("DebugTracker: TrackRoundStart", log);
+        Assert.Contains("[Tenjin] event round_start", log);
+        Assert.Contains("[Facebook] event round_start", log);
+        Assert.Contains("[Analytics] round_start", log);
+    }
+}
