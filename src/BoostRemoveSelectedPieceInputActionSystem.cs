@@ -6,17 +6,19 @@ public sealed class BoostRemoveSelectedPieceInputActionSystem : AbstractInputAct
   }
 
   protected override bool validate(List<InputActionEntity> entities) {
-    // All five conditions must hold: one action, a piece at the position, a started round, the
-    // boost unlocked and a pending select-piece request.
+    // All five conditions must hold: one action, a board piece at the position, a started round,
+    // the boost unlocked and a pending select-piece request.
     return entities.Count == 1 && pieceExists(entities.SingleEntity().boostRemoveSelectedPiece) &&
            _contexts.gameState.isRoundStarted && _contexts.gameState.isRemovePieceBoostUnlocked && _contexts.gameState.isRequestSelectPiece;
   }
 
   /// <summary>
-  /// True when a game entity sits at the given board position.
+  /// True when a game entity other than the falling current piece sits at the given board position;
+  /// removing the current piece would leave no piece to play.
   /// </summary>
   bool pieceExists(BoostRemoveSelectedPieceComponent boostRemoveSelectedPiece) {
-    return _contexts.game.GetEntityWithPosition(boostRemoveSelectedPiece.x, boostRemoveSelectedPiece.y) != null;
+    var e = _contexts.game.GetEntityWithPosition(boostRemoveSelectedPiece.x, boostRemoveSelectedPiece.y);
+    return e != null && !e.isCurrentPiece;
   }
 
   protected override void createCommands(List<InputActionEntity> entities) {

@@ -83,7 +83,8 @@ public sealed class BoostWildcardCommandSystem : ReactiveSystem<CommandEntity>
         var pieces = _contexts.game.GetGroup(GameMatcher.CurrentPiece);
         var piece = pieces.GetSingleEntity();
 
-        piece.RemovePieceScore();
+        // A piece that is already a wildcard has no score left to remove.
+        if (piece.hasPieceScore) piece.RemovePieceScore();
         piece.isWildcardPiece = true;
     }
 

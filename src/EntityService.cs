@@ -152,13 +152,13 @@ public class EntityService
         }
 
         // Current and next pieces are not destroyed; they are bumped one score higher so they stay
-        // playable.
-        if (_contexts.game.currentPieceEntity != null && _contexts.game.currentPieceEntity.pieceScore.value <= score)
+        // playable. A wildcard has no score and is left as it is.
+        if (_contexts.game.currentPieceEntity != null && _contexts.game.currentPieceEntity.hasPieceScore && _contexts.game.currentPieceEntity.pieceScore.value <= score)
         {
             _contexts.game.currentPieceEntity.ReplacePieceScore(_contexts.game.currentPieceEntity.pieceScore.value + 1);
         }
 
-        if (_contexts.game.nextPieceEntity != null && _contexts.game.nextPieceEntity.pieceScore.value <= score)
+        if (_contexts.game.nextPieceEntity != null && _contexts.game.nextPieceEntity.hasPieceScore && _contexts.game.nextPieceEntity.pieceScore.value <= score)
         {
             _contexts.game.nextPieceEntity.ReplacePieceScore(_contexts.game.nextPieceEntity.pieceScore.value + 1);
         }

@@ -105,14 +105,20 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
 
         if (Input.GetMouseButton(0)) {
 
-            // Moving is suppressed while a piece selection is pending, but a release still drops.
+            // Moving is suppressed while a piece selection is pending.
             if (!_contexts.gameState.isRequestSelectPiece) {
                 movePiece(posX);
             } 
         }
 
         if (Input.GetMouseButtonUp(0)) {
-            dropPiece(posX);
+            // While a piece selection is pending, a release picks the piece under the pointer.
+            if (_contexts.gameState.isRequestSelectPiece) {
+                var world = _cam.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -_cam.transform.position.z));
+                _contexts.inputAction.CreateBoostRemoveSelectedPiece(posX, (int)((world.y + 0.5f) / configService.gameConfig.piece.y));
+            } else {
+                dropPiece(posX);
+            }
         }
     }
 

@@ -48,6 +48,7 @@ public sealed class ResolveBoardCommandSystem : ReactiveSystem<CommandEntity>
         // Detection has to run first because the merge step reads the match proxies it creates.
         detectMerges();
         mergeAndPop();
+        explodeMaxPieces();
 
         foreach (var e in entities)
             e.isProcessed = true;

@@ -5,7 +5,7 @@ using Entitas.CodeGeneration.Attributes;
 [Unique]
 public sealed class TickComponent : IComponent {
     /// <summary>
-    /// Counts frames since TickSystem initialized.
+    /// Counts seconds of game time since TickSystem initialized.
     /// </summary>
     public int value;
 }

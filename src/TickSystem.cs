@@ -1,7 +1,9 @@
 using Entitas;
+using UnityEngine;
 
 public sealed class TickSystem : IInitializeSystem, IExecuteSystem {
     readonly Contexts _contexts;
+    float _seconds;
 
     public TickSystem(Contexts contexts) {
         _contexts = contexts;
@@ -13,8 +15,12 @@ public sealed class TickSystem : IInitializeSystem, IExecuteSystem {
     }
 
     public void Execute() {
-        // Increments once per Execute, which is once per systems update.
-        var nextValue = _contexts.gameState.tick.value + 1;
-        _contexts.gameState.ReplaceTick(nextValue);
+        // Increments once per whole second of game time, so cooldowns count seconds.
+        _seconds += Time.deltaTime;
+        if (_seconds >= 1f) {
+            _seconds -= 1f;
+            var nextValue = _contexts.gameState.tick.value + 1;
+            _contexts.gameState.ReplaceTick(nextValue);
+        }
     }
 }
