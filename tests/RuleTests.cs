@@ -29,7 +29,7 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void ThreeEqualPiecesMergeIntoOneAndTheCascadeMultipliesTheScore()
+    public void ThreeEqualPiecesMergeIntoOneAndTheCascadeAndMultipliersMultiplyTheScore()
     {
         launchAfterTutorial();
         place(3, 0, 2);
@@ -38,7 +38,8 @@ public class RuleTests : GameTest
         place(2, 0, 4);
         settle();
         contexts.game.currentPieceEntity.ReplacePieceScore(2);
-        var lifetime = contexts.gameState.lifetimeMultiplier.value;
+        contexts.gameState.ReplaceScoreMultiplierBoosts(1);
+        var lifetime = contexts.gameState.lifetimeMultiplier.value + 1;
         var score = contexts.gameState.score.value;
 
         host.Tap(3);
@@ -89,5 +90,22 @@ public class RuleTests : GameTest
         host.Tap(0);
         Assert.Equal(board, host.Board());
         Assert.Contains("MainMenu", host.Showing());
+    }
+
+    [Fact]
+    public void BoostsUnlockWhenTheXpEventsReachTheirThresholds()
+    {
+        launchAfterTutorial();
+        Assert.Equal(4, contexts.gameState.totalXpEvents.value);
+        Assert.True(contexts.gameState.isScoreMultiplierBoostUnlocked);
+        Assert.False(contexts.gameState.isPieceScoreBoostUnlocked);
+        Assert.True(host.find<PieceScoreBoostButton>().lockImage.gameObject.activeInHierarchy);
+
+        contexts.gameState.ReplaceTotalXpEvents(5);
+        host.Wait(1f);
+
+        Assert.True(contexts.gameState.isPieceScoreBoostUnlocked);
+        Assert.False(host.find<PieceScoreBoostButton>().lockImage.gameObject.activeInHierarchy);
+        Assert.False(contexts.gameState.isWildcardBoostUnlocked);
     }
 }

@@ -1,0 +1,92 @@
+using GoogleMobileAds.Api;
+using Xunit;
+
+/// <summary>
+/// The four boosts, unlocked by xp, each paid with a rewarded ad and followed by its cooldown.
+/// </summary>
+public class BoostTests : GameTest
+{
+    void launchWithBoostsUnlocked()
+    {
+        launchAfterTutorial();
+        contexts.gameState.ReplaceTotalXpEvents(6);
+        host.Wait(0.5f);
+    }
+
+    [Fact]
+    public void RemovePieceAsksForAPieceAndRemovesTheTappedOne()
+    {
+        launchWithBoostsUnlocked();
+        place(4, 0, 3);
+        settle();
+
+        Assert.True(host.Press("RemovePieceBoostButton.boostButton"));
+        Assert.Contains("[Ads] rewarded video shown and closed", output.ToString());
+        Assert.True(contexts.gameState.isRequestSelectPiece);
+
+        host.Tap(0);
+        Assert.Null(pieceAt(0, 0));
+
+        host.Tap(4, 0);
+        Assert.Null(pieceAt(4, 0));
+        Assert.False(contexts.gameState.isRequestSelectPiece);
+    }
+
+    [Fact]
+    public void ScoreMultiplierRaisesTheMultiplierThenCoolsDownAndComesBack()
+    {
+        launchWithBoostsUnlocked();
+        var multiplier = contexts.gameState.lifetimeMultiplier.value;
+
+        host.Press("ScoreMultiplierBoostButton.boostButton");
+        Assert.Equal("x" + (multiplier + 1), host.find<UIOverlayController>().lifetimeMultiplierLabel.text);
+        Assert.True(contexts.gameState.isBlockScoreMultiplierBoost);
+
+        host.Press("ScoreMultiplierBoostButton.boostButton");
+        Assert.Equal("x" + (multiplier + 1), host.find<UIOverlayController>().lifetimeMultiplierLabel.text);
+
+        host.Wait(5f);
+        Assert.False(contexts.gameState.isBlockScoreMultiplierBoost);
+        host.Press("ScoreMultiplierBoostButton.boostButton");
+        Assert.Equal("x" + (multiplier + 2), host.find<UIOverlayController>().lifetimeMultiplierLabel.text);
+    }
+
+    [Fact]
+    public void PieceScoreClearsTheLowestPiecesAndRaisesTheSpawnRange()
+    {
+        launchWithBoostsUnlocked();
+        place(4, 0, 1);
+        place(3, 0, 3);
+        settle();
+
+        host.Press("PieceScoreBoostButton.boostButton");
+
+        Assert.Null(pieceAt(4, 0));
+        Assert.Equal("8", pieceAt(3, 0));
+        Assert.Equal(1, contexts.gameState.pieceScoreBoosts.value);
+    }
+
+    [Fact]
+    public void WildcardTurnsTheCurrentPieceIntoAWildcard()
+    {
+        launchWithBoostsUnlocked();
+
+        host.Press("WildcardBoostButton.boostButton");
+
+        Assert.True(contexts.game.currentPieceEntity.isWildcardPiece);
+        Assert.Contains(host.Board(), p => p.text == "*");
+    }
+
+    [Fact]
+    public void WithoutAnAdToShowTheBoostShowsTheNoAdNotice()
+    {
+        launchWithBoostsUnlocked();
+        MobileAds.failLoads = true;
+
+        host.Press("WildcardBoostButton.boostButton");
+        host.Press("ScoreMultiplierBoostButton.boostButton");
+
+        Assert.True(host.find<ScoreMultiplierBoostButton>().noAds.gameObject.activeInHierarchy);
+        Assert.False(contexts.gameState.isBlockScoreMultiplierBoost);
+    }
+}
