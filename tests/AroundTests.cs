@@ -62,7 +62,7 @@ public class AroundTests : GameTest
     }
 
     [Fact]
-    public void SettingsTurnSoundAndVibrationOffAndOn()
+    public void SettingsTurnSoundAndVibrationOffAndOnRateAndRestore()
     {
         openMenu();
         host.Press("MainMenu.settingsButton");
@@ -80,6 +80,12 @@ public class AroundTests : GameTest
         host.Press("Settings.vibrationButton");
         AppServices.deviceVibrationService.Vibrate();
         Assert.Equal(vibrations + 1, Handheld.vibrations);
+
+        Assert.True(host.Press("Settings.rateButton"));
+        Assert.Contains("OpenURL market://details?id=com.example.game", output.ToString());
+        Assert.True(host.Press("Settings.restorePurchasesButton"));
+        Assert.False(contexts.app.isAsyncLoading);
+        Assert.Equal(new[] { "Settings" }, host.Showing());
     }
 
     [Fact]
