@@ -1,8 +1,8 @@
 using Entitas;
 
 /// <summary>
-/// A hand-written matcher over raw component indices, so it must be kept in step with the generated
-/// GameComponentsLookup when components are added or reordered.
+/// A hand-written matcher over the pieces on the board: scored, placed, not destroyed, and neither
+/// the current nor the next piece.
 /// </summary>
 public sealed class CustomGameMatcher {
     static IMatcher<GameEntity> _matcherPiece;

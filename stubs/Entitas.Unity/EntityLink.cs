@@ -8,13 +8,11 @@ namespace Entitas.Unity
     public class EntityLink : MonoBehaviour
     {
         [field: NonSerialized] public IEntity entity { get; private set; }
-        [field: NonSerialized] public IContext context { get; private set; }
 
         public void Link(IEntity entity, IContext context)
         {
             if (this.entity != null) throw new Exception("EntityLink is already linked to " + this.entity + "!");
             this.entity = entity;
-            this.context = context;
             entity.Retain(this);
         }
 
@@ -23,7 +21,6 @@ namespace Entitas.Unity
             if (entity == null) throw new Exception("EntityLink is already unlinked!");
             entity.Release(this);
             entity = null;
-            context = null;
         }
     }
 

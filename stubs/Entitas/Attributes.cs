@@ -6,10 +6,7 @@ namespace Entitas.CodeGeneration.Attributes {
 
     public class ContextAttribute : Attribute {
 
-        public readonly string contextName;
-
         public ContextAttribute(string contextName) {
-            this.contextName = contextName;
         }
     }
 
@@ -29,14 +26,7 @@ namespace Entitas.CodeGeneration.Attributes {
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class EventAttribute : Attribute {
 
-        public readonly EventTarget eventTarget;
-        public readonly EventType eventType;
-        public readonly int priority;
-
         public EventAttribute(EventTarget eventTarget, EventType eventType = EventType.Added, int priority = 0) {
-            this.eventTarget = eventTarget;
-            this.eventType = eventType;
-            this.priority = priority;
         }
     }
 
@@ -47,19 +37,13 @@ namespace Entitas.CodeGeneration.Attributes {
 
     public sealed class CleanupAttribute : Attribute {
 
-        public readonly CleanupMode cleanupMode;
-
         public CleanupAttribute(CleanupMode cleanupMode) {
-            this.cleanupMode = cleanupMode;
         }
     }
 
     public sealed class DontGenerateAttribute : Attribute {
 
-        public readonly bool generateIndex;
-
         public DontGenerateAttribute(bool generateIndex = true) {
-            this.generateIndex = generateIndex;
         }
     }
 
@@ -78,10 +62,7 @@ namespace Entitas.CodeGeneration.Attributes {
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class FlagPrefixAttribute : Attribute {
 
-        public readonly string prefix;
-
         public FlagPrefixAttribute(string prefix) {
-            this.prefix = prefix;
         }
     }
 }

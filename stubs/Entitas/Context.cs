@@ -11,12 +11,10 @@ namespace Entitas {
 
         public readonly string name;
         public readonly string[] componentNames;
-        public readonly Type[] componentTypes;
 
         public ContextInfo(string name, string[] componentNames, Type[] componentTypes) {
             this.name = name;
             this.componentNames = componentNames;
-            this.componentTypes = componentTypes;
         }
     }
 
@@ -27,7 +25,6 @@ namespace Entitas {
     }
 
     public interface IContext<TEntity> : IContext where TEntity : class, IEntity {
-        event ContextEntityChanged OnEntityCreated;
         TEntity CreateEntity();
         IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
     }

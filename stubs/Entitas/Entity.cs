@@ -23,8 +23,6 @@ namespace Entitas {
             _entity = entity;
         }
 
-        public int retainCount { get { return _retainCount; } }
-
         public void Retain(object owner) {
             _retainCount++;
         }

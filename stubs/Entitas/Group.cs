@@ -1,5 +1,5 @@
 // Stand-in for Entitas' group: the entities of a context matching one matcher, kept current by the
-// context, with added/removed/updated events; enumeration walks a snapshot.
+// context, with added/removed events; enumeration walks a snapshot.
 using System.Collections.Generic;
 
 namespace Entitas {
@@ -7,13 +7,9 @@ namespace Entitas {
     public delegate void GroupChanged<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent component)
         where TEntity : class, IEntity;
 
-    public delegate void GroupUpdated<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent previousComponent, IComponent newComponent)
-        where TEntity : class, IEntity;
-
     public interface IGroup<TEntity> where TEntity : class, IEntity {
         event GroupChanged<TEntity> OnEntityAdded;
         event GroupChanged<TEntity> OnEntityRemoved;
-        event GroupUpdated<TEntity> OnEntityUpdated;
         int count { get; }
         TEntity[] GetEntities();
         List<TEntity> GetEntities(List<TEntity> buffer);
@@ -32,7 +28,6 @@ namespace Entitas {
 
         public event GroupChanged<TEntity> OnEntityAdded;
         public event GroupChanged<TEntity> OnEntityRemoved;
-        public event GroupUpdated<TEntity> OnEntityUpdated;
 
         readonly IMatcher<TEntity> _matcher;
         readonly HashSet<TEntity> _entities = new HashSet<TEntity>();
@@ -66,7 +61,7 @@ namespace Entitas {
             }
         }
 
-        /// <summary>A replace on a member reads as removed (previous), added (new), then updated.</summary>
+        /// <summary>A replace on a member reads as removed (previous), then added (new).</summary>
         internal void UpdateEntity(TEntity entity, int index, IComponent previousComponent, IComponent newComponent) {
             if (!_entities.Contains(entity)) {
                 return;
@@ -76,9 +71,6 @@ namespace Entitas {
             }
             if (OnEntityAdded != null) {
                 OnEntityAdded(this, entity, index, newComponent);
-            }
-            if (OnEntityUpdated != null) {
-                OnEntityUpdated(this, entity, index, previousComponent, newComponent);
             }
         }
 

@@ -7,13 +7,10 @@ namespace GameKit {
     [AttributeUsage(AttributeTargets.Interface | AttributeTargets.Class)]
     public sealed class ConfigAttribute : Attribute {
 
-        public readonly string path;
-
         public ConfigAttribute() {
         }
 
         public ConfigAttribute(string path) {
-            this.path = path;
         }
     }
 
@@ -26,12 +23,7 @@ namespace GameKit {
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
     public sealed class DataFieldAttribute : Attribute {
 
-        public readonly string name;
-        public readonly Type type;
-
         public DataFieldAttribute(string name, Type type) {
-            this.name = name;
-            this.type = type;
         }
     }
 }

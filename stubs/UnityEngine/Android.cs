@@ -7,11 +7,8 @@ namespace UnityEngine
         // Host: the country code the device reports.
         public static string country { get; set; } = "US";
 
-        readonly string _className;
-
         public AndroidJavaObject(string className, params object[] args)
         {
-            _className = className;
         }
 
         public T CallStatic<T>(string methodName, params object[] args)

@@ -7,7 +7,6 @@ namespace UnityEngine
     public enum RuntimePlatform
     {
         OSXPlayer = 1,
-        WindowsPlayer = 2,
         IPhonePlayer = 8,
         Android = 11
     }
@@ -15,8 +14,6 @@ namespace UnityEngine
     public enum LogType
     {
         Error,
-        Assert,
-        Warning,
         Log,
         Exception
     }
@@ -63,8 +60,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => write(LogType.Log, message?.ToString() ?? "Null", "");
-
-        public static void LogWarning(object message) => write(LogType.Warning, message?.ToString() ?? "Null", "");
 
         public static void LogError(object message) => write(LogType.Error, message?.ToString() ?? "Null", "");
 

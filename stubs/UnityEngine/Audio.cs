@@ -1,4 +1,4 @@
-// Stand-in for Unity's audio: AudioSource holds its settings and what it was told to play; nothing sounds.
+// Stand-in for Unity's audio: AudioSource holds its settings; nothing sounds.
 // AudioSettings.dspTime follows the PlayerLoop's unscaled time.
 namespace UnityEngine
 {
@@ -8,20 +8,24 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip { get; set; }
         public bool mute { get; set; }
         public float pitch { get; set; } = 1f;
-        public float volume { get; set; } = 1f;
-        public bool isPlaying { get; private set; }
-        public AudioClip lastOneShot { get; private set; }
 
-        public void Play() => isPlaying = true;
+        public void Play()
+        {
+        }
 
-        public void Stop() => isPlaying = false;
+        public void Stop()
+        {
+        }
 
-        public void PlayOneShot(AudioClip clip, float volumeScale) => lastOneShot = clip;
+        public void PlayOneShot(AudioClip clip, float volumeScale)
+        {
+        }
 
-        public void PlayScheduled(double time) => isPlaying = true;
+        public void PlayScheduled(double time)
+        {
+        }
     }
 
     public static class AudioSettings

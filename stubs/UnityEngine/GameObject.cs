@@ -11,10 +11,6 @@ namespace UnityEngine
         [NonSerialized] internal bool _isAsset;
         [NonSerialized] internal bool _activeSelf = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;

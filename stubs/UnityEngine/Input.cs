@@ -15,7 +15,6 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -33,7 +32,6 @@ namespace UnityEngine
         public static int touchCount => _touches.Length;
 
         public static bool GetMouseButton(int button) => button == 0 && _held;
-        public static bool GetMouseButtonDown(int button) => button == 0 && _down;
         public static bool GetMouseButtonUp(int button) => button == 0 && _up;
 
         // Host: where the pointer is (screen pixels) and whether it is pressed, from the next frame on.
@@ -58,7 +56,7 @@ namespace UnityEngine
             }
             var delta = _down ? Vector2.zero : (Vector2)(mousePosition - previous);
             var phase = _down ? TouchPhase.Began : _up ? TouchPhase.Ended : delta == Vector2.zero ? TouchPhase.Stationary : TouchPhase.Moved;
-            _touches = new[] { new Touch { fingerId = 0, position = mousePosition, deltaPosition = delta, phase = phase } };
+            _touches = new[] { new Touch { fingerId = 0, position = mousePosition, phase = phase } };
         }
 
         internal static void reset()

@@ -36,11 +36,6 @@ namespace UnityEngine
         {
             PlayerLoop.stopCoroutines(this, methodName);
         }
-
-        public void StopAllCoroutines()
-        {
-            PlayerLoop.stopCoroutines(this, null);
-        }
     }
 
     public class YieldInstruction

@@ -36,12 +36,6 @@ namespace UnityEngine
 
         public static void SetString(string key, string value) => set(key, value ?? "");
 
-        public static void DeleteAll()
-        {
-            _values.Clear();
-            save();
-        }
-
         static void set(string key, object value)
         {
             _values[key] = value;

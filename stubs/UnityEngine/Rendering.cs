@@ -45,8 +45,6 @@ namespace UnityEngine
                 _ownsMaterial = false;
             }
         }
-
-        public int sortingOrder { get; set; }
     }
 
     public class SpriteRenderer : Renderer
@@ -64,9 +62,9 @@ namespace UnityEngine
         Color _startColor = Color.white;
 
         public MainModule main => new MainModule(this);
-        public bool isPlaying { get; private set; }
-
-        public void Play() => isPlaying = true;
+        public void Play()
+        {
+        }
 
         public struct MainModule
         {

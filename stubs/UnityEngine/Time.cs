@@ -9,7 +9,6 @@ namespace UnityEngine
         public static float time => (float)_time;
         public static float deltaTime { get; private set; }
         public static float unscaledTime => (float)_unscaledTime;
-        public static float unscaledDeltaTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
 
@@ -18,7 +17,6 @@ namespace UnityEngine
         internal static void advance(float step)
         {
             frameCount++;
-            unscaledDeltaTime = step;
             deltaTime = step * timeScale;
             _unscaledTime += step;
             _time += deltaTime;
@@ -27,7 +25,7 @@ namespace UnityEngine
         internal static void reset()
         {
             _time = _unscaledTime = 0;
-            deltaTime = unscaledDeltaTime = 0;
+            deltaTime = 0;
             timeScale = 1f;
             frameCount = 0;
         }

@@ -8,7 +8,6 @@ namespace UnityEngine.Analytics
     public enum AnalyticsResult
     {
         Ok,
-        NotInitialized,
         AnalyticsDisabled
     }
 

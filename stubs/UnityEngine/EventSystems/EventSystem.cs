@@ -41,9 +41,6 @@ namespace UnityEngine.EventSystems
         {
         }
 
-        public int pointerId { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 delta { get; set; }
         public GameObject pointerPress { get; set; }
         public RaycastResult pointerCurrentRaycast { get; set; }
     }
@@ -59,7 +56,7 @@ namespace UnityEngine.EventSystems
         protected bool GetPointerData(int id, out PointerEventData data, bool create)
         {
             if (_pointerData.TryGetValue(id, out data) || !create) return false;
-            data = new PointerEventData(EventSystem.current) { pointerId = id };
+            data = new PointerEventData(EventSystem.current);
             _pointerData.Add(id, data);
             return true;
         }
@@ -69,8 +66,6 @@ namespace UnityEngine.EventSystems
             var created = GetPointerData(input.fingerId, out var data, true);
             pressed = created || input.phase == TouchPhase.Began;
             released = input.phase == TouchPhase.Canceled || input.phase == TouchPhase.Ended;
-            data.delta = pressed ? Vector2.zero : input.position - data.position;
-            data.position = input.position;
             var hit = EventSystem.raycast?.Invoke(input.position);
             data.pointerCurrentRaycast = new RaycastResult { gameObject = hit };
             if (pressed) data.pointerPress = hit;
