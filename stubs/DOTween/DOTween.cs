@@ -69,7 +69,17 @@ namespace DG.Tweening
                 var tween = tweens[i];
                 if (!tween.isNested && !tween.isKilled && !tween.isComplete)
                 {
-                    tween.Advance(Time.deltaTime);
+                    // As DOTween's safe mode does, a callback that throws is logged and its tween
+                    // dropped, so the other tweens go on.
+                    try
+                    {
+                        tween.Advance(Time.deltaTime);
+                    }
+                    catch (System.Exception e)
+                    {
+                        Debug.LogException(e);
+                        tween.Kill();
+                    }
                 }
             }
             tweens.RemoveAll(t => t.isNested || t.isKilled || t.isComplete);
