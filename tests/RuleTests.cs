@@ -77,13 +77,20 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void MovesAndDropsAreRefusedWhilePausedOrPastAStackAsHighAsThePiece()
+    public void MovesAndDropsAreRefusedPastAStackAsHighAsThePieceWhileABoostIsPendingOrPaused()
     {
         launchAfterTutorial();
         for (var row = 0; row < 7; row++) place(3, row, 1 + row % 2);
 
         host.Tap(4);
         Assert.DoesNotContain(host.Board(), p => p.column == 4);
+        Assert.False(contexts.gameState.isGameOver);
+
+        contexts.gameState.ReplacePendingBoostActivate(1);
+        host.Tap(2);
+        Assert.True(contexts.game.isCurrentPiece);
+        Assert.Null(pieceAt(2, 0));
+        contexts.gameState.ReplacePendingBoostActivate(0);
 
         Assert.True(host.Press("pauseButton"));
         var board = host.Board();
