@@ -11,6 +11,7 @@ using Entitas;
 public class GameOverContinuePopup : AbstractPopup, IGameOverListener, ICommandGameOverContinueListener, ICommandGameOverGiveUpListener {
 
 	public Button continueButton;
+	public Button giveUpButton;
 
 	Contexts _contexts;
 
@@ -52,6 +53,7 @@ public class GameOverContinuePopup : AbstractPopup, IGameOverListener, ICommandG
 		continueButton.interactable = true;
 		// The handler is added here and removed in Hide, so repeated shows don't stack handlers.
 		continueButton.onClick.AddListener(onContinueClicked);
+		giveUpButton.onClick.AddListener(onGiveUpClicked);
 		
 		onShown();
 	}
@@ -61,6 +63,7 @@ public class GameOverContinuePopup : AbstractPopup, IGameOverListener, ICommandG
 		base.Hide(onHideComplete);
 
 		continueButton.onClick.RemoveListener(onContinueClicked);
+		giveUpButton.onClick.RemoveListener(onGiveUpClicked);
 
 		onHidden();
 	}
@@ -76,6 +79,11 @@ public class GameOverContinuePopup : AbstractPopup, IGameOverListener, ICommandG
 		adService.ShowInterstitial(() => {
 			_contexts.inputAction.CreateGameOverContinue();
 		});
+	}
+
+	void onGiveUpClicked()
+	{
+		_contexts.inputAction.CreateGameOverGiveUp();
 	}
 
 	#endregion

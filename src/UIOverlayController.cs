@@ -118,9 +118,9 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
 
     public void OnGameOver(GameStateEntity entity)
     {
-        // Once no continue remains, gives the game-over presentation 1.55 seconds before a restart
-        // is commanded. Invoke looks the method up by name, so renaming startNextRound breaks this
-        // call silently.
+        // Once no continue remains, or after giving up, gives the game-over presentation 1.55
+        // seconds before a restart is commanded. Invoke looks the method up by name, so renaming
+        // startNextRound breaks this call silently.
         if (_contexts.gameState.lostCount.value >= configService.gameConfig.continues)
         {
             Invoke("startNextRound", 1.55f);
@@ -294,6 +294,7 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
     public void OnGameOverGiveUp(CommandEntity entity)
     {
         hideUI();
+        Invoke("startNextRound", 1.55f);
     }
 
     public void OnNextPiece(GameEntity entity)

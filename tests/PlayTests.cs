@@ -89,6 +89,22 @@ public class RoundTests : GameTest
     }
 
     [Fact]
+    public void GivingUpClosesTheContinueAndStartsTheNextRound()
+    {
+        launchAfterTutorial();
+        fillSpawnColumn();
+
+        Assert.True(host.Press("Continue.giveUpButton"));
+        Assert.DoesNotContain("Continue", host.Showing());
+        Assert.False(contexts.gameState.isRoundStarted);
+        host.Wait(2f);
+
+        Assert.False(contexts.gameState.isGameOver);
+        Assert.True(contexts.gameState.isRoundStarted);
+        Assert.Single(host.Board());
+    }
+
+    [Fact]
     public void GameOverWithNoContinueLeftEndsTheRoundAndStartsTheNext()
     {
         launchAfterTutorial();
