@@ -1,12 +1,14 @@
 using System;
 using System.IO;
+using System.Linq;
 
 /// <summary>
 /// Starts the game as the player would, then reads one player action a line from standard input
 /// and prints what the screen shows after each. Actions: tap COLUMN [ROW], press BUTTON,
 /// wait SECONDS, background, foreground, restart (close and reopen the app), quit; and for the
 /// ad stand-in: ads fail / ads ok (ad loads fail or succeed from now on). Env: GAME_COUNTRY,
-/// GAME_ONLINE_ONLY=1, GAME_PING_HOST, GAME_LOG=debug (print debug log lines, e.g. DebugTracker's).
+/// GAME_ONLINE_ONLY=1, GAME_PING_HOST, GAME_LOG=debug (print debug log lines, e.g. DebugTracker's),
+/// GAME_SAFE_AREA=x,y,w,h (the safe area the screen reports, in pixels of its 1080x1920).
 /// </summary>
 public static class Program
 {
@@ -16,9 +18,11 @@ public static class Program
         var country = Environment.GetEnvironmentVariable("GAME_COUNTRY") ?? "US";
         var onlineOnly = Environment.GetEnvironmentVariable("GAME_ONLINE_ONLY") == "1";
         var pingHost = Environment.GetEnvironmentVariable("GAME_PING_HOST");
+        var area = Environment.GetEnvironmentVariable("GAME_SAFE_AREA")?.Split(',').Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+        UnityEngine.Rect? safeArea = area == null ? null : new UnityEngine.Rect(area[0], area[1], area[2], area[3]);
         if (Environment.GetEnvironmentVariable("GAME_LOG") == "debug") DesperateDevs.Logging.fabl.level = DesperateDevs.Logging.LogLevel.Debug;
         var host = new GameHost();
-        host.Start(prefsPath, country, onlineOnly, pingHost);
+        host.Start(prefsPath, country, onlineOnly, pingHost, safeArea);
         Console.WriteLine(host.Screen());
 
         string line;
@@ -45,7 +49,7 @@ public static class Program
                     host.Foreground();
                     break;
                 case "restart":
-                    host.Start(prefsPath, country, onlineOnly, pingHost);
+                    host.Start(prefsPath, country, onlineOnly, pingHost, safeArea);
                     break;
                 case "ads":
                     GoogleMobileAds.Api.MobileAds.failLoads = words[1] == "fail";

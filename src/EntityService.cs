@@ -168,11 +168,11 @@ public class EntityService
     }
 
     /// <summary>
-    /// The index is static, so it persists across EntityService instances and rounds. After six
-    /// tutorial spawns the array is exhausted and the next call throws.
+    /// The index is static, so it persists across EntityService instances. Each tutorial round
+    /// starts it again (StartRoundCommandSystem).
     /// </summary>
     static readonly int[] tutorialSpawnScores = new int[] { 1, 1, 2, 3, 4, 1 };
-    static int tutorialSpawnIndex;
+    internal static int tutorialSpawnIndex;
     int getTutorialScore()
     {
         return tutorialSpawnScores[tutorialSpawnIndex++];

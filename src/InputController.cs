@@ -17,7 +17,7 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
 
     Contexts _contexts;
     Camera _cam;
-    int _tutorialColumnIndex;
+    internal static int tutorialColumnIndex;
     Sequence _fingerTween;
 
     static ConfigService configService { get { return AppServices.configService; } }
@@ -75,7 +75,7 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
     /// </summary>
     void tutorialInputMode(int posX) {
 
-        int targetPosX = tutorialColumns[_tutorialColumnIndex];
+        int targetPosX = tutorialColumns[tutorialColumnIndex];
 
         if (targetPosX == posX) {
 
@@ -92,9 +92,9 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
                 finger.gameObject.SetActive(false);
                 // Each release advances one step; reaching the end of tutorialColumns marks the
                 // tutorial complete.
-                _tutorialColumnIndex += 1;
+                tutorialColumnIndex += 1;
 
-                if (_tutorialColumnIndex >= tutorialColumns.Length) {
+                if (tutorialColumnIndex >= tutorialColumns.Length) {
                     _contexts.gameState.isTutorialComplete = true;
                 }
             }
@@ -176,7 +176,7 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
             
             Vector3 pos = tutorialColumnIndicator.position;
             // Column index is used directly as world x, which assumes a piece width of 1.
-            pos.x = tutorialColumns[_tutorialColumnIndex];
+            pos.x = tutorialColumns[tutorialColumnIndex];
             tutorialColumnIndicator.position = pos;
 
             tutorialColumnIndicator.gameObject.SetActive(true);

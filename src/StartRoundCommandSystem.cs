@@ -70,6 +70,8 @@ public sealed class StartRoundCommandSystem : ReactiveSystem<CommandEntity>
         }
         else {
             _contexts.gameState.isGameOver = false;
+            // A tutorial round starts the tutorial from its first piece and first column.
+            EntityService.tutorialSpawnIndex = InputController.tutorialColumnIndex = 0;
 
             // The carried-over first-piece score is used once and then removed.
             if (_contexts.gameState.hasNextRoundFirstPieceScore) {

@@ -48,6 +48,19 @@ public class PlayTests : GameTest
     }
 
     [Fact]
+    public void NotchedSafeAreaFitsTheCameraAndTapsStillLandInTheirColumn()
+    {
+        // The screen is 1080x1920 and the safe area leaves 60 pixels at the bottom and 120 at the top.
+        host.Start(prefsPath, safeArea: new UnityEngine.Rect(0, 60, 1080, 1740));
+
+        var camera = UnityEngine.Camera.main;
+        Assert.Equal(1920f / 1740 * 4.5f, camera.orthographicSize, 3);
+        Assert.Equal(3f + 60 * camera.orthographicSize / 1920, camera.transform.position.y, 3);
+        foreach (var column in new[] { 2, 2, 1 }) host.Tap(column);
+        Assert.Equal("8", pieceAt(1, 0));
+    }
+
+    [Fact]
     public void MergesRaiseXpUntilALevelUpOpensThePopupAndRaisesTheMultiplier()
     {
         launch();
@@ -161,6 +174,21 @@ public class RoundTests : GameTest
         Assert.Single(host.Board());
         Assert.True(contexts.game.isCurrentPiece);
         Assert.Contains("restart", output.ToString());
+    }
+
+    [Fact]
+    public void RestartDuringTheTutorialStartsItFromItsFirstPieceAndColumn()
+    {
+        launch();
+        host.Tap(2);
+        host.Press("restartButton");
+        host.Wait(2f);
+
+        Assert.Equal(new[] { (2, 6, "2") }, host.Board());
+        foreach (var column in new[] { 2, 2, 1, 2, 1 }) host.Tap(column);
+
+        Assert.True(contexts.gameState.isTutorialComplete);
+        Assert.DoesNotContain("[Exception]", output.ToString());
     }
 
     [Fact]
