@@ -13,7 +13,7 @@ public static class BigIntegerExtension
     /// </summary>
     public static string ToBigNumberStringBase10(this BigInteger value, bool includeDecimals)
     {
-        var postiveExponent = (int) Math.Floor(Convert.ToSingle(BigInteger.Log10(value)));
+        var postiveExponent = (int) Math.Floor(BigInteger.Log10(value));
         for (var i = numberAbbreviations.Length - 1; i >= 0; i--)
         {
             if (postiveExponent >= i * 3 + 3)
@@ -47,7 +47,7 @@ public static class BigIntegerExtension
             return value.ToString();
 
         if (displayOrder >= numberAbbreviations.Length)
-            return ((float)(value / BigInteger.Pow(10, (numberAbbreviations.Length - 1) * 3))) + numberAbbreviations[numberAbbreviations.Length - 1];
+            return ((float)(value / BigInteger.Pow(2, numberAbbreviations.Length * 10))) + numberAbbreviations[numberAbbreviations.Length - 1];
 
         string text;
         if (includeDecimals)

@@ -30,11 +30,12 @@ public class Blink : MonoBehaviour
     }
 
     /// <summary>
-    /// Resets to the initial material, then loops forever: wait, fade to the colour, then fade back
-    /// to the initial material's colour.
+    /// Kills the running sequence and resets to the initial material, then loops forever: wait,
+    /// fade to the colour, then fade back to the initial material's colour.
     /// </summary>
     void blink()
     {
+        if (_seq != null) _seq.Kill();
         renderer.material = initialMaterial;
         _seq = DOTween.Sequence()
                       .AppendInterval(intervall)

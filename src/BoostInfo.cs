@@ -41,6 +41,11 @@ public class BoostInfo : MonoBehaviour
         themeService.OnThemeChanged += applyTheme;
     }
 
+    void OnDestroy()
+    {
+        themeService.OnThemeChanged -= applyTheme;
+    }
+
     void applyTheme(ITheme currentTheme)
     {
         _backgroundImageColor = currentTheme.infoBackgroundImageColor;

@@ -38,10 +38,10 @@ public sealed class BoostPieceScoreCommandSystem : ReactiveSystem<CommandEntity>
 		// Paid charges are spent before ads are offered.
 		if (_contexts.gameState.purchasedBoosts.value > 0)
 		{
-			boostPieceScore(count);
-			// Charge is taken after boostPieceScore, so blockBoost still sees the old count; with
-			// 1 charge left, the last paid use gets the 30-second cooldown.
+			// Charge is taken before boostPieceScore, so blockBoost sees the count after this use;
+			// the last paid use gets the configured cooldown.
 			_contexts.gameState.ReplacePurchasedBoosts(_contexts.gameState.purchasedBoosts.value - 1);
+			boostPieceScore(count);
 		}
 		else
 		{
@@ -63,7 +63,8 @@ public sealed class BoostPieceScoreCommandSystem : ReactiveSystem<CommandEntity>
 		}
 
 		// Marks the command processed now, even while an ad is still showing.
-		entities.SingleEntity().isProcessed = true;
+		foreach (var e in entities)
+			e.isProcessed = true;
 	}
 
 	/// <summary>

@@ -35,9 +35,9 @@ public sealed class BoostRemovePieceCommandSystem : ReactiveSystem<CommandEntity
 	{
 		if (_contexts.gameState.purchasedBoosts.value > 0)
 		{
-			boostRemovePiece();
-			// Charge is taken after the boost, so blockBoost sees the count before this use.
+			// Charge is taken before the boost, so blockBoost sees the count after this use.
 			_contexts.gameState.ReplacePurchasedBoosts(_contexts.gameState.purchasedBoosts.value - 1);
+			boostRemovePiece();
 		}
 		else
 		{
@@ -57,7 +57,8 @@ public sealed class BoostRemovePieceCommandSystem : ReactiveSystem<CommandEntity
 		}
 
 		// Marks the command processed now, even while an ad is still showing.
-		entities.SingleEntity().isProcessed = true;
+		foreach (var e in entities)
+			e.isProcessed = true;
 	}
 
 	private void boostRemovePiece()

@@ -22,10 +22,10 @@ public sealed class BoostScoreMultiplierCommandSystem : ReactiveSystem<CommandEn
     // Captured before the ad callback, which may run later.
     var count = entities.Count;
     if (_contexts.gameState.purchasedBoosts.value > 0) {
-      // Boost runs before the decrement, so blockBoost sees the count including this charge: with
-      // 1 charge left it picks 30 s, not the config cooldown.
-      boostScoreMultiplier(count);
+      // Boost runs after the decrement, so blockBoost sees the count without this charge: with
+      // 1 charge left it picks the config cooldown, not 30 s.
       _contexts.gameState.ReplacePurchasedBoosts(_contexts.gameState.purchasedBoosts.value - 1);
+      boostScoreMultiplier(count);
     }else {
       adService.ShowRewardedVideo(receivedReward =>
       {
@@ -43,7 +43,8 @@ public sealed class BoostScoreMultiplierCommandSystem : ReactiveSystem<CommandEn
     }
 
     // Marked processed at once, even while the ad is still open.
-    entities.SingleEntity().isProcessed = true;
+    foreach (var e in entities)
+      e.isProcessed = true;
   }
 
   void boostScoreMultiplier(int count) {

@@ -25,8 +25,8 @@ public sealed class BoostWildcardCommandSystem : ReactiveSystem<CommandEntity>
 
         if (_contexts.gameState.purchasedBoosts.value > 0)
         {
-            boostWildcard(count);
             _contexts.gameState.ReplacePurchasedBoosts(_contexts.gameState.purchasedBoosts.value - 1);
+            boostWildcard(count);
         }
         else
         {
@@ -48,7 +48,8 @@ public sealed class BoostWildcardCommandSystem : ReactiveSystem<CommandEntity>
             });
         }
 
-        entities.SingleEntity().isProcessed = true;
+        foreach (var e in entities)
+            e.isProcessed = true;
     }
 
     void boostWildcard (int count)

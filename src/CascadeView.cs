@@ -35,7 +35,10 @@ public class CascadeView : MonoBehaviour, ICascadeListener
         _colorTween?.Kill();
         _scaleTween?.Kill();
 
+        // A fade cut off by the kill above is undone, so the label starts opaque.
         var color = cascadeLabel.color;
+        color.a = 1;
+        cascadeLabel.color = color;
         color.a = 0;
 
         // The label holds full opacity for 70% of d, then fades out over the last 30%. With d = 1,

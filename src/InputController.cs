@@ -96,6 +96,8 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
 
                 if (tutorialColumnIndex >= tutorialColumns.Length) {
                     _contexts.gameState.isTutorialComplete = true;
+                    // No later wait kills the finger loop, so it ends with the tutorial.
+                    if (_fingerTween != null) _fingerTween.Kill(false);
                 }
             }
         }

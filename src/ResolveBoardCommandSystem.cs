@@ -204,10 +204,10 @@ public sealed class ResolveBoardCommandSystem : ReactiveSystem<CommandEntity>
 
         // A score of -1 means a wildcard without scored neighbors
         if (score != -1) {
-            // Search for other pieces in match buffer
+            // Search for other pieces in match buffer; a piece taken by an earlier match stays there
             foreach (var adjacent in entities)
             {
-                if (!matches(adjacent, score, buffer)) continue;
+                if (_visited.Contains(adjacent) || !matches(adjacent, score, buffer)) continue;
                 
                 _visited.Add(adjacent);
                 buffer.Add(adjacent);

@@ -10,6 +10,7 @@ public class ResumeGameCountownPopup : MonoBehaviour, IResumeGameCountdownListen
 	public string[] timerMessages;
 
 	Contexts _contexts;
+	GameStateEntity _listener;
 
 	static ThemeService themeService { get { return AppServices.themeService; } }
 
@@ -17,10 +18,15 @@ public class ResumeGameCountownPopup : MonoBehaviour, IResumeGameCountdownListen
 	{
 		_contexts = Contexts.sharedInstance;
 	
-		var gameState = _contexts.gameState.CreateEntity();
-		gameState.AddResumeGameCountdownListener(this);
+		_listener = _contexts.gameState.CreateEntity();
+		_listener.AddResumeGameCountdownListener(this);
 
 		timerIndicator.gameObject.SetActive(false);
+	}
+
+	void OnDestroy()
+	{
+		_listener.Destroy();
 	}
 
 	#region IResumeGameCountdownListener

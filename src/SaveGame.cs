@@ -26,13 +26,16 @@ public struct SaveGame {
     {
         SaveGame.contexts = contexts; 
         // The current and next pieces are excluded here because they are stored in their own score
-        // fields.
+        // fields. Wildcards carry no score and are saved as -1.
         pieceGroup = contexts.game.GetGroup(GameMatcher
                                                 .AllOf(
                                                     GameMatcher.Piece,
-                                                    GameMatcher.PieceScore,
                                                     GameMatcher.PositionX,
                                                     GameMatcher.PositionY
+                                                )
+                                                .AnyOf(
+                                                    GameMatcher.PieceScore,
+                                                    GameMatcher.WildcardPiece
                                                 )
                                                 .NoneOf(
                                                     GameMatcher.Destroyed,
@@ -99,6 +102,16 @@ public struct SaveGame {
                 else
                     entityService.CreateCurrentWildcardPiece((int)configService.gameConfig.board.x / 2);
             }
+        }
+
+        // The next piece is restored the same way, and created if there is none yet.
+        if (nextPieceScore != 0) {
+            var nextPiece = contexts.game.nextPieceEntity ?? entityService.CreateNextPiece(nextPieceScore);
+            nextPiece.isWildcardPiece = nextPieceScore < 0;
+            if (nextPieceScore > 0)
+                nextPiece.ReplacePieceScore(nextPieceScore);
+            else if (nextPiece.hasPieceScore)
+                nextPiece.RemovePieceScore();
         }
 
         // Returns true only when a pieces array was deserialized, even if it is empty.

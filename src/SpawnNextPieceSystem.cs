@@ -40,5 +40,12 @@ public sealed class SpawnNextPieceSystem : ReactiveSystem<GameEntity>
         }
 
         entityService.CreateNextPiece();
+
+        // The round was saved when the piece landed, before this next piece existed; it is saved
+        // again so that a reopened game gets the next piece back.
+        if (_contexts.gameState.isRoundStarted && userDataService.tutorialComplete)
+        {
+            SaveGame.Save();
+        }
     }
 }

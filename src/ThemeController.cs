@@ -17,8 +17,11 @@ public class ThemeController : MonoBehaviour {
 
     void Start() {
         applyTheme(themeService.currentTheme);
-        // The handler is never removed, so the service holds this object after it is destroyed.
         themeService.OnThemeChanged += applyTheme;
+    }
+
+    void OnDestroy() {
+        themeService.OnThemeChanged -= applyTheme;
     }
 
     void applyTheme(ITheme theme) {

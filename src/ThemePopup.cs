@@ -27,6 +27,11 @@ public class ThemePopup : AbstractPopup {
 		themeService.OnThemeChanged += applyTheme;
 	}
 
+	void OnDestroy()
+	{
+		themeService.OnThemeChanged -= applyTheme;
+	}
+
 	void applyTheme(ITheme theme)
 	{
 		foreach (var preview in GetComponentsInChildren<ThemePreview>()) {

@@ -16,6 +16,10 @@ public class TutorialThemeController : MonoBehaviour {
         themeService.OnThemeChanged += applyTheme;
     }
 
+    void OnDestroy() {
+        themeService.OnThemeChanged -= applyTheme;
+    }
+
     void applyTheme(ITheme theme) {
         logoBox.color = theme.camColor;
     }

@@ -42,6 +42,7 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
     private Contexts _contexts;
     private Tweener _lifetimeMultiplierLabelScaleTween;
     private Sequence _lifetimeMultiplierLabelColorTween;
+    private Entitas.IEntity[] _listeners;
 
 
     private static UserDataService userDataService { get { return AppServices.userDataService; } }
@@ -71,6 +72,7 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
         var commandEntity = _contexts.command.CreateEntity();
         commandEntity.AddCommandGameOverContinueListener(this);
         commandEntity.AddCommandGameOverGiveUpListener(this);
+        _listeners = new Entitas.IEntity[] { gameEntity, gameStateEntity, commandEntity };
 
         moveMultiplierLabel.gameObject.SetActive(false);
         setupButtons();
@@ -87,6 +89,14 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
         // Seeds the multiplier label with the current value. The entity is null because no entity
         // raised the call. No particles spawn here unless a round has already started.
         OnLifetimeMultiplier(null, _contexts.gameState.lifetimeMultiplier.value);
+    }
+
+    void OnDestroy()
+    {
+        foreach (var listener in _listeners)
+        {
+            listener.Destroy();
+        }
     }
 
     public void OnRoundStarted(GameStateEntity entity)

@@ -22,6 +22,10 @@ public class UIThemeController : MonoBehaviour {
         themeService.OnThemeChanged += applyTheme;
     }
 
+    void OnDestroy() {
+        themeService.OnThemeChanged -= applyTheme;
+    }
+
     void applyTheme(ITheme theme) {
 
         foreach (var lbl in labels) {

@@ -75,6 +75,14 @@ public class BoostTests : GameTest
 
         Assert.True(contexts.game.currentPieceEntity.isWildcardPiece);
         Assert.Contains(host.Board(), p => p.text == "*");
+
+        // The last paid charge is followed by the configured cooldown, as ad use is.
+        host.Wait(5f);
+        contexts.gameState.ReplacePurchasedBoosts(1);
+        Assert.True(host.Press("WildcardBoostButton.boostButton"));
+        Assert.Equal(0, contexts.gameState.purchasedBoosts.value);
+        host.Wait(5f);
+        Assert.False(contexts.gameState.isBlockWildcardBoost);
     }
 
     [Fact]

@@ -195,14 +195,23 @@ public class RoundTests : GameTest
     public void ReopenedAppShowsTheMenuAndPlayRestoresTheSavedBoard()
     {
         launchAfterTutorial();
+        GameServices.entityService.CreateWildcardPiece(4, 0);
+        // The current piece lands above the spawn range and the next one, a 5, takes its place; the
+        // boost raised after the save keeps a next piece spawned anew from matching the saved one.
+        contexts.game.currentPieceEntity.ReplacePieceScore(4);
+        contexts.game.nextPieceEntity.ReplacePieceScore(5);
         host.Tap(0);
         host.Wait(2f);
+        Assert.Equal("*", pieceAt(4, 0));
         var board = host.Board().Where(p => p.column != 2).ToList();
+        var next = contexts.game.nextPieceEntity.pieceScore.value;
+        contexts.gameState.ReplacePieceScoreBoosts(3);
 
         launch();
         Assert.Contains("MainMenu", host.Showing());
         Assert.True(host.Press("MainMenu.playButton"));
 
         Assert.Equal(board, host.Board().Where(p => p.column != 2));
+        Assert.Equal(next, contexts.game.nextPieceEntity.pieceScore.value);
     }
 }

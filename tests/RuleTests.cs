@@ -54,6 +54,21 @@ public class RuleTests : GameTest
     }
 
     [Fact]
+    public void ThreeEqualPiecesInARowMergeTheMiddleOneOnce()
+    {
+        launchAfterTutorial();
+        place(2, 0, 3);
+        place(3, 0, 3);
+        place(4, 0, 3);
+
+        settle();
+
+        Assert.Equal("16", pieceAt(2, 0));
+        Assert.Null(pieceAt(3, 0));
+        Assert.Equal("8", pieceAt(4, 0));
+    }
+
+    [Fact]
     public void WildcardMergesWithItsHighestNeighbourOnly()
     {
         launchAfterTutorial();
