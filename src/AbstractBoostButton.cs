@@ -61,6 +61,10 @@ public abstract class AbstractBoostButton : MonoBehaviour, ITotalXpEventsListene
     // Draw the lock fill from the current XP before any event arrives.
     OnTotalXpEvents(null, _contexts.gameState.totalXpEvents.value);
   }
+
+  void OnDestroy() {
+    _listener.Destroy();
+  }
   
   public void OnTotalXpEvents(GameStateEntity entity, int value) {
     if (!_unlocked) {

@@ -3,14 +3,15 @@ using UnityEngine;
 public abstract class AbstractSafeArea : MonoBehaviour, ISafeAreaListener
 {
     protected Contexts _contexts;
+    GameStateEntity _listener;
 
     protected virtual void Awake()
     {
         _contexts = Contexts.sharedInstance;
 
         // A dedicated listener entity per view receives future safe-area changes.
-        var safeArea = _contexts.gameState.CreateEntity();
-        safeArea.AddSafeAreaListener(this);
+        _listener = _contexts.gameState.CreateEntity();
+        _listener.AddSafeAreaListener(this);
 
         // Applies an already known safe area at once, since the event only fires on later changes.
         if (_contexts.gameState.hasSafeArea)
@@ -18,6 +19,11 @@ public abstract class AbstractSafeArea : MonoBehaviour, ISafeAreaListener
             var component = _contexts.gameState.safeArea;
             OnSafeArea(_contexts.gameState.safeAreaEntity, component.top, component.bottom, component.left, component.right);
         }
+    }
+
+    void OnDestroy()
+    {
+        _listener.Destroy();
     }
 
     protected abstract void UpdateLayout(Rect area);

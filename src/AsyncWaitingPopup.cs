@@ -7,14 +7,19 @@ public class AsyncWaitingPopup : MonoBehaviour, IAsyncLoadingListener, IAsyncLoa
 
     public Transform sprite;
     public Vector3 rotation;
+    AppEntity _listener;
 
     void Awake() {
-        var appEntity = Contexts.sharedInstance.app.CreateEntity();
-        appEntity.AddAsyncLoadingListener(this);
-        appEntity.AddAsyncLoadingRemovedListener(this);
+        _listener = Contexts.sharedInstance.app.CreateEntity();
+        _listener.AddAsyncLoadingListener(this);
+        _listener.AddAsyncLoadingRemovedListener(this);
         // Deactivated after registering, because listeners must exist before it is hidden and
         // never runs Awake again.
         gameObject.SetActive(false);
+    }
+
+    void OnDestroy() {
+        _listener.Destroy();
     }
 
     public void OnAsyncLoading(AppEntity entity) {

@@ -7,15 +7,21 @@ public class CascadeView : MonoBehaviour, ICascadeListener
     public float duration;
     private Sequence _colorTween;
     private Tweener _scaleTween;
+    private GameStateEntity _listener;
 
     void Awake()
     {
-        var gameState = Contexts.sharedInstance.gameState.CreateEntity();
-        gameState.AddCascadeListener(this);
+        _listener = Contexts.sharedInstance.gameState.CreateEntity();
+        _listener.AddCascadeListener(this);
 
         cascadeLabel.gameObject.SetActive(false);
         // The high sorting order draws the label above the board's sprites.
         cascadeLabel.sortingOrder = 9999;
+    }
+
+    void OnDestroy()
+    {
+        _listener.Destroy();
     }
 
     public void OnCascade(GameStateEntity entity, int value)

@@ -7,11 +7,16 @@ using UnityEngine;
 public class ErrorOverlay : MonoBehaviour, IErrorListener {
 
     public FlexibleText subtitle;
+    AppEntity _listener;
 
     void Awake() {
-        var e = Contexts.sharedInstance.app.CreateEntity();
-        e.AddErrorListener(this);
+        _listener = Contexts.sharedInstance.app.CreateEntity();
+        _listener.AddErrorListener(this);
         gameObject.SetActive(false);
+    }
+
+    void OnDestroy() {
+        _listener.Destroy();
     }
 
     public void OnError(AppEntity entity, string value) {

@@ -17,6 +17,7 @@ public class GameController : MonoBehaviour, IApplicationPausedListener {
     EventSystems _eventSystems;
     CleanupSystems _cleanupSystems;
     Systems _alwaysOnSystems;
+    AppEntity _listener;
 
     readonly DesperateDevs.Logging.Logger _logger = fabl.GetLogger(typeof(GameController).FullName);
 
@@ -39,8 +40,8 @@ public class GameController : MonoBehaviour, IApplicationPausedListener {
             onGameServicesInitialized();
         });
 
-        var appEntity = _contexts.app.CreateEntity();
-        appEntity.AddApplicationPausedListener(this);
+        _listener = _contexts.app.CreateEntity();
+        _listener.AddApplicationPausedListener(this);
 
         // Must run before the systems are created so save data is in the contexts they initialize
         // from.
@@ -59,6 +60,10 @@ public class GameController : MonoBehaviour, IApplicationPausedListener {
         _gameSystems.Initialize();
         _eventSystems.Initialize();
         _cleanupSystems.Initialize();
+    }
+
+    void OnDestroy() {
+        _listener.Destroy();
     }
 
     void onGameServicesInitialized() {

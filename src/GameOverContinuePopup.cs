@@ -14,6 +14,8 @@ public class GameOverContinuePopup : AbstractPopup, IGameOverListener, ICommandG
 	public Button giveUpButton;
 
 	Contexts _contexts;
+	GameStateEntity _gameStateListener;
+	CommandEntity _commandListener;
 
 	static AdService adService { get { return AppServices.adService; } }
 	static ConfigService configService { get { return AppServices.configService; } }
@@ -33,12 +35,18 @@ public class GameOverContinuePopup : AbstractPopup, IGameOverListener, ICommandG
 		_contexts = Contexts.sharedInstance;
 
 		// Each listener sits on its own new entity in its context.
-		var gameState = _contexts.gameState.CreateEntity();
-		gameState.AddGameOverListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddGameOverListener(this);
 
-		var command = _contexts.command.CreateEntity();
-		command.AddCommandGameOverContinueListener(this);
-		command.AddCommandGameOverGiveUpListener(this);
+		_commandListener = _contexts.command.CreateEntity();
+		_commandListener.AddCommandGameOverContinueListener(this);
+		_commandListener.AddCommandGameOverGiveUpListener(this);
+	}
+
+	void OnDestroy()
+	{
+		_gameStateListener.Destroy();
+		_commandListener.Destroy();
 	}
 
 	#endregion

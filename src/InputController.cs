@@ -19,6 +19,8 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
     Camera _cam;
     internal static int tutorialColumnIndex;
     Sequence _fingerTween;
+    GameStateEntity _gameStateListener;
+    CommandEntity _commandListener;
 
     static ConfigService configService { get { return AppServices.configService; } }
     static UserDataService userDataService { get { return AppServices.userDataService; } }
@@ -28,14 +30,20 @@ public class InputController : MonoBehaviour, ICommandMovePieceXListener, IWaiti
         _contexts = Contexts.sharedInstance;
         _cam = Camera.main;
 
-        var gameStateEntity = _contexts.gameState.CreateEntity();
-        gameStateEntity.AddWaitingForUserInputListener(this);
-        var commandEntity = _contexts.command.CreateEntity();
-        commandEntity.AddCommandMovePieceXListener(this);
+        _gameStateListener = _contexts.gameState.CreateEntity();
+        _gameStateListener.AddWaitingForUserInputListener(this);
+        _commandListener = _contexts.command.CreateEntity();
+        _commandListener.AddCommandMovePieceXListener(this);
 
         tutorialColumnIndicator.gameObject.SetActive(false);
         finger.gameObject.SetActive(false);
         columnIndicator.Hide();
+    }
+
+    void OnDestroy() {
+        _gameStateListener.Destroy();
+        _commandListener.Destroy();
+        if (_fingerTween != null) _fingerTween.Kill(false);
     }
 
     void Update() {

@@ -21,6 +21,7 @@ public class LiveXPController : MonoBehaviour, IRoundStartedListener, ITotalXpEv
     Contexts _contexts;
     Tweener _shakeTween;
     XpLevelHelper xpLevelHelper;
+    GameStateEntity _listener;
 
     static ConfigService configService { get { return AppServices.configService; } }
     static AudioService audioService { get { return GameServices.audioService; } }
@@ -33,9 +34,13 @@ public class LiveXPController : MonoBehaviour, IRoundStartedListener, ITotalXpEv
         _contexts = Contexts.sharedInstance;
         xpLevelHelper = XpLevelHelper.instance;
 
-        var gameStateEntity = _contexts.gameState.CreateEntity();
-        gameStateEntity.AddRoundStartedListener(this);
-        gameStateEntity.AddTotalXpEventsListener(this);
+        _listener = _contexts.gameState.CreateEntity();
+        _listener.AddRoundStartedListener(this);
+        _listener.AddTotalXpEventsListener(this);
+    }
+
+    void OnDestroy() {
+        _listener.Destroy();
     }
 
     public void OnRoundStarted(GameStateEntity entity) {

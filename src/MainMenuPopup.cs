@@ -14,6 +14,8 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
 	public Button xpromoButton;
 
 	Contexts _contexts;
+	AppEntity _appListener;
+	GameStateEntity _gameStateListener;
 
 	static IAPService iapService { get { return AppServices.iapService; } }
 	static UserDataService userDataService { get { return AppServices.userDataService; } }
@@ -35,13 +37,20 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
 
 		_contexts = Contexts.sharedInstance;
 
-		var app = _contexts.app.CreateEntity();
-		app.AddInitializedListener(this);
+		_appListener = _contexts.app.CreateEntity();
+		_appListener.AddInitializedListener(this);
 
-		var gameState = _contexts.gameState.CreateEntity();
-		gameState.AddGamePausedListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddGamePausedListener(this);
 
 		iapService.OnPurchase += onPurchase;
+	}
+
+	void OnDestroy()
+	{
+		_appListener.Destroy();
+		_gameStateListener.Destroy();
+		iapService.OnPurchase -= onPurchase;
 	}
 
 	#endregion

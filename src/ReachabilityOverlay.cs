@@ -19,6 +19,12 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener {
 		gameObject.SetActive(false);
 	}
 
+	void OnDestroy()
+	{
+		_reachabilityListener?.Destroy();
+		iapService.OnPurchase -= onPurchase;
+	}
+
 	public void OnReachability(AppEntity entity, Reachability value)
 	{
 		gameObject.SetActive(value == Reachability.Offline);

@@ -38,6 +38,11 @@ public class SettingsPopup : AbstractPopup {
 		iapService.OnPurchase += onPurchase;
 	}
 
+	void OnDestroy()
+	{
+		iapService.OnPurchase -= onPurchase;
+	}
+
 	#endregion
 
 	#region implemented abstract members of AbstractPopup
