@@ -13,7 +13,7 @@ public static class BigIntegerExtension
     /// </summary>
     public static string ToBigNumberStringBase10(this BigInteger value, bool includeDecimals)
     {
-        var postiveExponent = (int) Math.Floor(BigInteger.Log10(value));
+        var postiveExponent = value.ToString().Length - 1;
         for (var i = numberAbbreviations.Length - 1; i >= 0; i--)
         {
             if (postiveExponent >= i * 3 + 3)
