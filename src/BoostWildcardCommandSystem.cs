@@ -80,9 +80,10 @@ public sealed class BoostWildcardCommandSystem : ReactiveSystem<CommandEntity>
 
     void wildcard()
     {
-        // Assumes exactly one current piece exists when the delayed callback fires.
+        // A current piece that landed during the delay leaves none until the next piece's turn;
+        // the next piece then takes the wildcard.
         var pieces = _contexts.game.GetGroup(GameMatcher.CurrentPiece);
-        var piece = pieces.GetSingleEntity();
+        var piece = pieces.GetSingleEntity() ?? _contexts.game.nextPieceEntity;
 
         // A piece that is already a wildcard has no score left to remove.
         if (piece.hasPieceScore) piece.RemovePieceScore();

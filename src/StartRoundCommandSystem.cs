@@ -43,6 +43,8 @@ public sealed class StartRoundCommandSystem : ReactiveSystem<CommandEntity>
         _contexts.gameState.ReplaceMovablePieces(new HashSet<int>());
         _contexts.gameState.ReplaceLostCount(0);
         _contexts.gameState.ReplaceLevelUpTimeInterval(configService.gameConfig.levelUpForcedTimeInterval);
+        // A piece pick left open by a restarted round does not carry over.
+        _contexts.gameState.isRequestSelectPiece = false;
 
         _contexts.gameState.isRoundStarted = true;
 
@@ -70,8 +72,10 @@ public sealed class StartRoundCommandSystem : ReactiveSystem<CommandEntity>
         }
         else {
             _contexts.gameState.isGameOver = false;
-            // A tutorial round starts the tutorial from its first piece and first column.
+            // A tutorial round starts the tutorial from its first piece and first column; the wait
+            // for input starts anew, so the column indicator moves back to that column.
             EntityService.tutorialSpawnIndex = InputController.tutorialColumnIndex = 0;
+            _contexts.gameState.isWaitingForUserInput = false;
 
             // The carried-over first-piece score is used once and then removed.
             if (_contexts.gameState.hasNextRoundFirstPieceScore) {

@@ -34,7 +34,7 @@ public class ThemePopup : AbstractPopup {
 
 	void applyTheme(ITheme theme)
 	{
-		foreach (var preview in GetComponentsInChildren<ThemePreview>()) {
+		foreach (var preview in GetComponentsInChildren<ThemePreview>(true)) {
 			// Exactly one preview whose theme equals the current theme is checked; all others are
 			// unchecked.
 			preview.radio.sprite = preview.theme == theme ? radioChecked : radioUnchecked;

@@ -344,6 +344,8 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
             moveMultiplierLabel.text = value + "X";
             var oldColor = moveMultiplierLabel.color;
             var actualColor = moveMultiplierLabel.color;
+            // The last fade ended transparent, so the label fades back in to full opacity.
+            actualColor.a = 1;
             oldColor.a = 0;
             moveMultiplierLabel.color = oldColor;
 

@@ -101,6 +101,8 @@ public class AroundTests : GameTest
         Assert.Equal(AppServices.themeService.currentTheme.camColor, Camera.main.backgroundColor);
         launch();
         Assert.Equal("Paper", AppServices.themeService.currentTheme.name);
+        // The themes screen, hidden when it marks the kept theme, shows the first one unchecked.
+        Assert.Equal(host.find<ThemePopup>().radioUnchecked, host.find<ThemePreview>().radio.sprite);
     }
 
     [Fact]

@@ -30,6 +30,13 @@ public class BoostTests : GameTest
         host.Tap(4, 0);
         Assert.Null(pieceAt(4, 0));
         Assert.False(contexts.gameState.isRequestSelectPiece);
+
+        // A pick left open ends with a restart, so the new round's taps drop pieces again.
+        host.Wait(5f);
+        host.Press("RemovePieceBoostButton.boostButton");
+        host.Press("restartButton");
+        host.Tap(0);
+        Assert.NotNull(pieceAt(0, 0));
     }
 
     [Fact]
@@ -64,6 +71,13 @@ public class BoostTests : GameTest
         Assert.Null(pieceAt(4, 0));
         Assert.Equal("8", pieceAt(3, 0));
         Assert.Equal(1, contexts.gameState.pieceScoreBoosts.value);
+
+        // Two commands collected in the same frame, after the cooldown, are all handled without an error.
+        host.Wait(5f);
+        contexts.command.CreateBoostPieceScore();
+        contexts.command.CreateBoostPieceScore();
+        host.Wait(1f);
+        Assert.DoesNotContain("[Exception]", output.ToString());
     }
 
     [Fact]
@@ -83,6 +97,21 @@ public class BoostTests : GameTest
         Assert.Equal(0, contexts.gameState.purchasedBoosts.value);
         host.Wait(5f);
         Assert.False(contexts.gameState.isBlockWildcardBoost);
+    }
+
+    [Fact]
+    public void WildcardPressedAsThePieceLandsGoesToTheNextPiece()
+    {
+        launchWithBoostsUnlocked();
+        place(2, 0, contexts.game.currentPieceEntity.pieceScore.value);
+        settle();
+        contexts.game.currentPieceEntity.ReplacePositionY(1);
+
+        host.Press("WildcardBoostButton.boostButton");
+        host.Wait(1f);
+
+        Assert.True(contexts.game.currentPieceEntity.isWildcardPiece);
+        Assert.DoesNotContain("[Exception]", output.ToString());
     }
 
     [Fact]

@@ -181,11 +181,16 @@ public class RoundTests : GameTest
     {
         launch();
         host.Tap(2);
+        host.Tap(2);
         host.Press("restartButton");
         host.Wait(2f);
 
         Assert.Equal(new[] { (2, 6, "2") }, host.Board());
-        foreach (var column in new[] { 2, 2, 1, 2, 1 }) host.Tap(column);
+        Assert.Equal(2f, host.find<InputController>().tutorialColumnIndicator.position.x);
+        // The xp of the first merge is kept, so the level-up comes one drop earlier.
+        foreach (var column in new[] { 2, 2, 1, 2 }) host.Tap(column);
+        host.Press("LevelUp.closeButton");
+        host.Tap(1);
 
         Assert.True(contexts.gameState.isTutorialComplete);
         Assert.DoesNotContain("[Exception]", output.ToString());

@@ -51,6 +51,11 @@ public class RuleTests : GameTest
         Assert.Equal("2", pieceAt(4, 0));
         Assert.Equal(score + 16 * (1 + lifetime) + 32 * (2 + lifetime), contexts.gameState.score.value);
         Assert.Equal(0, contexts.gameState.cascade.value);
+
+        // The HUD's cascade label, faded out after this cascade, shows at the next one.
+        contexts.gameState.ReplaceCascade(2);
+        host.Wait(0.25f);
+        Assert.True(host.find<UIOverlayController>().moveMultiplierLabel.color.a > 0.5f);
     }
 
     [Fact]

@@ -82,10 +82,10 @@ namespace UnityEngine
             return found.Count > 0 ? found[0] : default;
         }
 
-        public T[] GetComponentsInChildren<T>()
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             var found = new List<T>();
-            collect(found, true, false);
+            collect(found, true, includeInactive);
             return found.ToArray();
         }
 
@@ -99,7 +99,7 @@ namespace UnityEngine
             if (!children) return;
             foreach (var child in transform._children)
             {
-                child.gameObject.collect(found, true, false);
+                child.gameObject.collect(found, true, includeInactive);
             }
         }
 
