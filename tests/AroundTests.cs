@@ -106,6 +106,22 @@ public class AroundTests : GameTest
     }
 
     [Fact]
+    public void ViewsDestroyedWithTheirSceneNoLongerFollowThemeOrCountdown()
+    {
+        openMenu();
+        var uiTheme = host.find<UIThemeController>();
+        var colors = (Camera.main.backgroundColor, uiTheme.lifetimeMultiplierLabel.color);
+        foreach (var view in new MonoBehaviour[] { host.find<ThemeController>(), uiTheme, host.find<ResumeGameCountownPopup>() })
+            UnityEngine.Object.Destroy(view.gameObject);
+        host.Wait(0.1f);
+
+        AppServices.themeService.SetTheme("Paper");
+
+        Assert.Equal(colors, (Camera.main.backgroundColor, uiTheme.lifetimeMultiplierLabel.color));
+        Assert.Equal(0, contexts.gameState.GetGroup(GameStateMatcher.ResumeGameCountdownListener).count);
+    }
+
+    [Fact]
     public void RatePopupComesAtTheConfiguredLevel()
     {
         launchAfterTutorial();
