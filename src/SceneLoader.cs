@@ -7,8 +7,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Loads every configured scene additively with activation held back, then activates prioritized
-/// scenes before the rest, reporting progress and destroying itself when done.
+/// Loads every configured scene additively, prioritized scenes first, so they become active before
+/// the rest, reporting progress and destroying itself when done.
 /// </summary>
 public class SceneLoader : MonoBehaviour
 {
@@ -28,8 +28,7 @@ public class SceneLoader : MonoBehaviour
         _onComplete  = onComplete;
         _onProgress  = onProgress;
         
-        // Activation only starts after every scene has reached the preloaded state, so no scene
-        // becomes active while others are still loading.
+        // The activation step runs once every scene has loaded and waits for each to be active.
         loadAllScenesAsync(activateAllScenes);
     }
     
@@ -48,7 +47,8 @@ public class SceneLoader : MonoBehaviour
             });
             var tempPriorityScenes = new HashSet<string>(_sceneConfig.prioritizedScenesPaths);
             
-            foreach (var path in _sceneConfig.scenePaths)
+            // Unity loads scenes one at a time in the order asked, so prioritized scenes go first.
+            foreach (var path in _sceneConfig.scenePaths.OrderBy(p => !tempPriorityScenes.Contains(p)))
             {
                 _scenesToLoad.Add(path);
                 
@@ -78,14 +78,13 @@ public class SceneLoader : MonoBehaviour
     {
         _logger.Debug("Load scene: " + path);
         var asyncLoad = SceneManager.LoadSceneAsync(path, LoadSceneMode.Additive);
-        // Holding activation makes Unity stop loading at 0.9 progress until allowSceneActivation
-        // is set back to true.
-        asyncLoad.allowSceneActivation = false;
+        // Activation is not held back: Unity would stop this load at 0.9 progress until
+        // allowSceneActivation is set back to true, and every load queued behind it would wait too.
+        asyncLoad.allowSceneActivation = true;
         scenesToActivate[path] = asyncLoad;
         _allAsyncOperations.Add(asyncLoad);
         
-        // 0.9 is where a load with activation held back stops, so this loop ends once the scene is
-        // preloaded, not once it is active.
+        // The loop ends at 0.9 progress, once the scene is loaded, which may be before it is active.
         while (asyncLoad.progress < 0.9f) 
         {
             onProgress(); 

@@ -1,6 +1,7 @@
-// Stand-in for Unity's SceneManager: a load reaches progress 0.9 on the next frame and waits there
-// until allowSceneActivation; on a later frame the host's sceneBuilder creates the scene's objects
-// (inside PlayerLoop.Build, so they wake together) and the operation is done.
+// Stand-in for Unity's SceneManager: loads run one at a time in the order asked, as Unity queues
+// them. A load reaches progress 0.9 on the next frame and waits there until allowSceneActivation,
+// holding back the loads behind it; on a later frame the host's sceneBuilder creates the scene's
+// objects (inside PlayerLoop.Build, so they wake together) and the operation is done.
 using System;
 using System.Collections.Generic;
 
@@ -28,19 +29,18 @@ namespace UnityEngine.SceneManagement
 
         internal static void update()
         {
-            foreach (var (path, operation) in _loading.ToArray())
+            if (_loading.Count == 0) return;
+            var (path, operation) = _loading[0];
+            if (operation.progress < 0.9f)
             {
-                if (operation.progress < 0.9f)
-                {
-                    operation.progress = 0.9f;
-                }
-                else if (operation.allowSceneActivation)
-                {
-                    _loading.Remove((path, operation));
-                    PlayerLoop.Build(() => sceneBuilder?.Invoke(path));
-                    operation.progress = 1f;
-                    operation.isDone = true;
-                }
+                operation.progress = 0.9f;
+            }
+            else if (operation.allowSceneActivation)
+            {
+                _loading.RemoveAt(0);
+                PlayerLoop.Build(() => sceneBuilder?.Invoke(path));
+                operation.progress = 1f;
+                operation.isDone = true;
             }
         }
 
