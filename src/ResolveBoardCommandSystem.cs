@@ -46,9 +46,13 @@ public sealed class ResolveBoardCommandSystem : ReactiveSystem<CommandEntity>
 
     protected override void Execute(List<CommandEntity> entities) {
         // Detection has to run first because the merge step reads the match proxies it creates.
-        detectMerges();
-        mergeAndPop();
-        explodeMaxPieces();
+        // While pieces still move or vanish, the pass waits: MoveMergedPiecesSystem asks for the
+        // next one once they are done, so a max piece's removal ends no cascade early.
+        if (!_contexts.gameState.hasPendingMerge || _contexts.gameState.pendingMerge.value == 0) {
+            detectMerges();
+            mergeAndPop();
+            explodeMaxPieces();
+        }
 
         foreach (var e in entities)
             e.isProcessed = true;

@@ -74,6 +74,32 @@ public class RuleTests : GameTest
     }
 
     [Fact]
+    public void APieceMergedUpToTheMaxScoreIsRemovedAndTheCascadeGoesOn()
+    {
+        launchAfterTutorial();
+        place(2, 0, 5);
+        place(2, 1, 7);
+        place(3, 0, 4);
+        place(3, 1, 8);
+        place(3, 2, 1);
+        place(4, 0, 3);
+        place(4, 1, 1);
+        settle();
+        contexts.game.currentPieceEntity.ReplacePieceScore(7);
+        var multiplier = contexts.gameState.lifetimeMultiplier.value + contexts.gameState.scoreMultiplierBoosts.value;
+        var score = contexts.gameState.score.value;
+
+        host.Tap(2);
+        host.Wait(1f);
+
+        // 128 + 128, then 256 + 256 make 512, the max score, which is removed; the 2 above falls
+        // onto the other 2 in the same cascade.
+        Assert.Null(pieceAt(2, 1));
+        Assert.Equal("4", pieceAt(3, 1));
+        Assert.Equal(score + 256 * (1 + multiplier) + 512 * (2 + multiplier) + 4 * (3 + multiplier), contexts.gameState.score.value);
+    }
+
+    [Fact]
     public void WildcardMergesWithItsHighestNeighbourOnly()
     {
         launchAfterTutorial();
