@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// </summary>
 public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePausedListener, IGamePausedRemovedListener, IGameOverListener,
     IScoreListener, ICommandGameOverGiveUpListener, ICommandGameOverContinueListener, INextPieceListener, ICascadeListener,
-    ILifetimeMultiplierListener, IRequestSelectPieceListener
+    ILifetimeMultiplierListener, IRequestSelectPieceListener, IPieceScoreListener, IWildcardPieceListener
 {
     public Button pauseButton;
     public Button restartButton;
@@ -309,6 +309,13 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
 
     public void OnNextPiece(GameEntity entity)
     {
+        // The preview follows its piece when a boost raises its score or makes it a wildcard.
+        if (!entity.hasWildcardPieceListener || !entity.wildcardPieceListener.value.Contains(this))
+        {
+            entity.AddPieceScoreListener(this);
+            entity.AddWildcardPieceListener(this);
+        }
+
         // Wildcards show no score and are drawn in untinted white. Other pieces are coloured by
         // their score value.
         if (entity.isWildcardPiece)
@@ -333,6 +340,16 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
             nextPieceSprite.color = pieceColor;
             nextPieceScoreLabel.color = configService.gameConfig.GetScoreColor(score);
         }
+    }
+
+    public void OnPieceScore(GameEntity entity, int value)
+    {
+        if (entity.isNextPiece) OnNextPiece(entity);
+    }
+
+    public void OnWildcardPiece(GameEntity entity)
+    {
+        if (entity.isNextPiece) OnNextPiece(entity);
     }
 
     public void OnCascade(GameStateEntity entity, int value)

@@ -65,12 +65,15 @@ public class BoostTests : GameTest
         place(4, 0, 1);
         place(3, 0, 3);
         settle();
+        contexts.game.nextPieceEntity.ReplacePieceScore(1);
 
         host.Press("PieceScoreBoostButton.boostButton");
 
         Assert.Null(pieceAt(4, 0));
         Assert.Equal("8", pieceAt(3, 0));
         Assert.Equal(1, contexts.gameState.pieceScoreBoosts.value);
+        // The next piece is raised too, and the HUD shows it so.
+        Assert.Equal("4", host.find<UIOverlayController>().nextPieceScoreLabel.text);
 
         // Two commands collected in the same frame, after the cooldown, are all handled without an error.
         host.Wait(5f);
