@@ -170,6 +170,10 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener, IGamePa
 
     void onRestartButtonClicked()
     {
+        // A round that is over is not restarted from here (RestartRoundInputActionSystem refuses
+        // it), so nothing is tracked and no ad is shown, e.g. during the countdown after a continue.
+        if (_contexts.gameState.isGameOver) return;
+
         // Round end and restart are tracked before the ad. The restart itself runs only from the
         // interstitial's callback.
         trackingService.TrackRoundEnd();

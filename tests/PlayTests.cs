@@ -94,6 +94,10 @@ public class RoundTests : GameTest
         Assert.True(contexts.gameState.isResumeGameCountdown);
         Assert.Contains(host.find<ResumeGameCountownPopup>().timerIndicator.text, new[] { "3", "2", "1" });
         Assert.DoesNotContain(host.Board(), p => p.row > 2 && p.row < 6);
+        // The restart button does nothing while the round is over: no round end or restart is
+        // tracked.
+        host.Press("restartButton");
+        Assert.DoesNotContain("restart", output.ToString());
         host.Wait(4f);
 
         Assert.False(contexts.gameState.isGameOver);
