@@ -111,14 +111,46 @@ public class AroundTests : GameTest
         openMenu();
         var uiTheme = host.find<UIThemeController>();
         var colors = (Camera.main.backgroundColor, uiTheme.lifetimeMultiplierLabel.color);
-        foreach (var view in new MonoBehaviour[] { host.find<ThemeController>(), uiTheme, host.find<ResumeGameCountownPopup>() })
+        // No object of the scenes carries a BoostInfo, so it gets one of its own.
+        var infoObject = new GameObject("BoostInfo");
+        infoObject.SetActive(false);
+        var info = infoObject.AddComponent<BoostInfo>();
+        (info.backgroundImage, info.closeImage, info.text) = (infoObject.AddComponent<UnityEngine.UI.Image>(), infoObject.AddComponent<UnityEngine.UI.Image>(), infoObject.AddComponent<FlexibleText>());
+        info.text.textMesh = infoObject.AddComponent<TMPro.TextMeshProUGUI>();
+        infoObject.SetActive(true);
+        host.Wait(0.1f);
+        var views = new MonoBehaviour[] { host.find<ThemeController>(), uiTheme, host.find<ResumeGameCountownPopup>(), host.find<ThemePopup>(), info };
+        foreach (var view in views)
             UnityEngine.Object.Destroy(view.gameObject);
         host.Wait(0.1f);
 
         AppServices.themeService.SetTheme("Paper");
 
         Assert.Equal(colors, (Camera.main.backgroundColor, uiTheme.lifetimeMultiplierLabel.color));
+        var themeHandlers = (Delegate)typeof(ThemeService).GetField("OnThemeChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppServices.themeService);
+        Assert.DoesNotContain(themeHandlers.GetInvocationList(), handler => views.Contains(handler.Target));
         Assert.Equal(0, contexts.gameState.GetGroup(GameStateMatcher.ResumeGameCountdownListener).count);
+    }
+
+    [Fact]
+    public void BlinkStopsWhenDisabledAfterAColourUpdate()
+    {
+        var gameObject = new GameObject("Blink");
+        gameObject.SetActive(false);
+        var blink = gameObject.AddComponent<Blink>();
+        blink.renderer = gameObject.AddComponent<SpriteRenderer>();
+        blink.initialMaterial = new Material();
+        blink.color = new Color(0, 0, 0, 1);
+        blink.duration = 0.25f;
+        gameObject.SetActive(true);
+        var firstMaterial = blink.renderer.material;
+
+        blink.UpdateColor();
+        gameObject.SetActive(false);
+        var color = firstMaterial.color;
+        host.Wait(1f);
+
+        Assert.Equal(color, firstMaterial.color);
     }
 
     [Fact]
