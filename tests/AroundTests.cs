@@ -73,12 +73,14 @@ public class AroundTests : GameTest
         host.Press("Settings.soundButton");
         Assert.False(GameServices.audioService.mute);
 
+        // No object of the scenes carries the vibration effect, so it gets one of its own.
+        var vibration = new GameObject("Vibration").AddComponent<DeviceVibrationEffect>();
         host.Press("Settings.vibrationButton");
         var vibrations = Handheld.vibrations;
-        AppServices.deviceVibrationService.Vibrate();
+        vibration.Run(null);
         Assert.Equal(vibrations, Handheld.vibrations);
         host.Press("Settings.vibrationButton");
-        AppServices.deviceVibrationService.Vibrate();
+        vibration.Run(null);
         Assert.Equal(vibrations + 1, Handheld.vibrations);
 
         Assert.True(host.Press("Settings.rateButton"));

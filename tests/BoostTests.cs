@@ -75,12 +75,16 @@ public class BoostTests : GameTest
         // The next piece is raised too, and the HUD shows it so.
         Assert.Equal("4", host.find<UIOverlayController>().nextPieceScoreLabel.text);
 
-        // Two commands collected in the same frame, after the cooldown, are all handled without an error.
+        // Two commands collected in the same frame, after the cooldown, are all handled without an
+        // error, and a wildcard current piece is left as it is.
         host.Wait(5f);
+        host.Press("WildcardBoostButton.boostButton");
+        host.Wait(0.6f);
         contexts.command.CreateBoostPieceScore();
         contexts.command.CreateBoostPieceScore();
         host.Wait(1f);
         Assert.DoesNotContain("[Exception]", output.ToString());
+        Assert.True(contexts.game.currentPieceEntity.isWildcardPiece);
     }
 
     [Fact]
