@@ -284,7 +284,9 @@ public class EntityService
     GameEntity getConnectionAt(int x, int y)
     {
         var valid = x >= 0 && x < configService.gameConfig.board.x && y >= 0 && y < configService.gameConfig.board.y;
-        return valid ? _contexts.game.GetEntityWithPosition(x, y) : null;
+        var entity = valid ? _contexts.game.GetEntityWithPosition(x, y) : null;
+        // The current piece, still in the air, is no neighbour of the pieces on the board.
+        return entity != null && entity.isCurrentPiece ? null : entity;
     }
 }
 

@@ -109,12 +109,21 @@ public class RoundTests : GameTest
     public void GivingUpClosesTheContinueAndStartsTheNextRound()
     {
         launchAfterTutorial();
+        // The round is lost while a level-up's popup still opens: it gives way to the continue and
+        // comes back after it.
+        AppServices.userDataService.rate = true;
+        var levelUp = host.find<LevelUpPopup>();
+        (levelUp.fadeInDuration, levelUp.scaleDuration) = (0.3f, 0.3f);
+        contexts.gameState.ReplaceTotalXpEvents(12);
+        host.Wait(0.1f);
         fillSpawnColumn();
 
         Assert.True(host.Press("Continue.giveUpButton"));
         Assert.DoesNotContain("Continue", host.Showing());
         Assert.False(contexts.gameState.isRoundStarted);
         host.Wait(2f);
+        Assert.True(host.Press("LevelUp.closeButton"));
+        host.Wait(1f);
 
         Assert.False(contexts.gameState.isGameOver);
         Assert.True(contexts.gameState.isRoundStarted);
