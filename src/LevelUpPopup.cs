@@ -16,6 +16,7 @@ public class LevelUpPopup : AbstractPopup {
 	public float scaleDuration;
 
 	Contexts _contexts;
+	Tweener _showTween;
 
 	static AdService adService { get { return AppServices.adService; } }
 	static TapticFeedbackService tapticFeedbackService { get { return AppServices.tapticFeedbackService; } }
@@ -57,7 +58,7 @@ public class LevelUpPopup : AbstractPopup {
 		// The scale pop waits for the fade to finish. onShown runs only when the pop completes, so
 		// the close button isn't wired during the animation.
 		scaleContainer.localScale = Vector3.zero;
-		scaleContainer
+		_showTween = scaleContainer
 			.DOScale(Vector3.one, scaleDuration)
 			.SetEase(Ease.OutBack)
 			.SetDelay(fadeInDuration)
@@ -82,6 +83,9 @@ public class LevelUpPopup : AbstractPopup {
 	public override void Hide(Action onHideComplete)
 	{
 		base.Hide(onHideComplete);
+
+		// A popup hidden while it still opens never completes its opening, which would stop time.
+		_showTween.Kill();
 
 		closeButton.onClick.RemoveListener(onCloseClicked);
 		// Time is restored before the hide tweens are created. At timeScale 0, scaled-time tweens

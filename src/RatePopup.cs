@@ -13,6 +13,7 @@ public class RatePopup : AbstractPopup
     public float scaleDuration;
 
     Contexts _contexts;
+    Tweener _showTween;
 
     static AdService adService { get { return AppServices.adService; } }
     static TapticFeedbackService tapticFeedbackService { get { return AppServices.tapticFeedbackService; } }
@@ -49,7 +50,7 @@ public class RatePopup : AbstractPopup
         DOTween.To(() => background.color, c => background.color = c, color, fadeInDuration).Play();
 
         scaleContainer.localScale = Vector3.zero;
-        scaleContainer.DOScale(Vector3.one, scaleDuration)
+        _showTween = scaleContainer.DOScale(Vector3.one, scaleDuration)
             .SetEase(Ease.OutBack)
             .SetDelay(fadeInDuration)
             .OnComplete(onShown)
@@ -76,6 +77,9 @@ public class RatePopup : AbstractPopup
     public override void Hide(System.Action onHideComplete)
     {
         base.Hide(onHideComplete);
+
+        // A popup hidden while it still opens never completes its opening, which would stop time.
+        _showTween.Kill();
 
         // Listeners are removed before the hide tweens, so a tap during the closing animation does
         // nothing.

@@ -159,8 +159,16 @@ public class AroundTests : GameTest
     public void RatePopupComesAtTheConfiguredLevel()
     {
         launchAfterTutorial();
+        // The round is lost while the popup still opens: it gives way to the continue and comes
+        // back after it.
+        var rate = host.find<RatePopup>();
+        (rate.fadeInDuration, rate.scaleDuration) = (0.3f, 0.3f);
 
         contexts.gameState.ReplaceTotalXpEvents(12);
+        host.Wait(0.1f);
+        fillSpawnColumn();
+        Assert.Equal(new[] { "Continue" }, host.Showing());
+        host.Press("Continue.giveUpButton");
         host.Wait(1f);
         Assert.Contains("Rate", host.Showing());
 
