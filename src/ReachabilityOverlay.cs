@@ -15,8 +15,10 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener {
 		_reachabilityListener.AddReachabilityListener(this);
 		iapService.OnPurchase += onPurchase;
 
-		// The notice starts hidden until a reachability event reports Offline.
-		gameObject.SetActive(false);
+		// The notice shows while the reachability reports Offline, also when it did so before this
+		// overlay woke.
+		var app = Contexts.sharedInstance.app;
+		gameObject.SetActive(app.hasReachability && app.reachability.value == Reachability.Offline);
 	}
 
 	void OnDestroy()
