@@ -84,7 +84,8 @@ public sealed class BoostPieceScoreCommandSystem : ReactiveSystem<CommandEntity>
 
 	private void applyBoost(int count)
 	{
-		_contexts.gameState.ReplacePendingBoostActivate(_contexts.gameState.pendingBoostActivate.value - 1);
+		// A round started during the delay has set the count back to 0, where it stays.
+		_contexts.gameState.ReplacePendingBoostActivate(System.Math.Max(0, _contexts.gameState.pendingBoostActivate.value - 1));
 		// Reads pieceScoreBoosts before raising it: with 2 boosts already used, pieces scored 3
 		// are removed, then the count becomes 2 + count.
 		entityService.DestroyPiecesWithScore(new BigInteger(_contexts.gameState.pieceScoreBoosts.value + 1));

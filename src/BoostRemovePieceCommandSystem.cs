@@ -73,7 +73,8 @@ public sealed class BoostRemovePieceCommandSystem : ReactiveSystem<CommandEntity
 
 	private void applyBoost()
 	{
-		_contexts.gameState.ReplacePendingBoostActivate(_contexts.gameState.pendingBoostActivate.value - 1);
+		// A round started during the delay has set the count back to 0, where it stays.
+		_contexts.gameState.ReplacePendingBoostActivate(System.Math.Max(0, _contexts.gameState.pendingBoostActivate.value - 1));
 
 		// Only asks for a piece to be selected; removing it is done elsewhere.
 		_contexts.gameState.isRequestSelectPiece = true;

@@ -58,7 +58,8 @@ public sealed class BoostScoreMultiplierCommandSystem : ReactiveSystem<CommandEn
   }
 
   void applyBoost(int count) {
-    _contexts.gameState.ReplacePendingBoostActivate(_contexts.gameState.pendingBoostActivate.value - 1);
+    // A round started during the delay has set the count back to 0, where it stays.
+    _contexts.gameState.ReplacePendingBoostActivate(System.Math.Max(0, _contexts.gameState.pendingBoostActivate.value - 1));
     _contexts.gameState.ReplaceScoreMultiplierBoosts(_contexts.gameState.scoreMultiplierBoosts.value + count);
     // Replacing with the same value re-fires the lifetime multiplier event so it is recomputed.
     _contexts.gameState.ReplaceLifetimeMultiplier(_contexts.gameState.lifetimeMultiplier.value);

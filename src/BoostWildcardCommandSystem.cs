@@ -72,7 +72,8 @@ public sealed class BoostWildcardCommandSystem : ReactiveSystem<CommandEntity>
 
     void applyBoost (int count)
     {
-        _contexts.gameState.ReplacePendingBoostActivate(_contexts.gameState.pendingBoostActivate.value - 1);
+        // A round started during the delay has set the count back to 0, where it stays.
+        _contexts.gameState.ReplacePendingBoostActivate(System.Math.Max(0, _contexts.gameState.pendingBoostActivate.value - 1));
 
         wildcard();
         _contexts.gameState.ReplaceWildcardBoosts(_contexts.gameState.wildcardBoosts.value + count);

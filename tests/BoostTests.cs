@@ -56,6 +56,13 @@ public class BoostTests : GameTest
         Assert.False(contexts.gameState.isBlockScoreMultiplierBoost);
         host.Press("ScoreMultiplierBoostButton.boostButton");
         Assert.Equal("x" + (multiplier + 2), host.find<UIOverlayController>().lifetimeMultiplierLabel.text);
+
+        // A round restarted while the boost is on its way still takes drops.
+        host.Wait(5f);
+        contexts.command.CreateBoostScoreMultiplier();
+        host.Press("restartButton");
+        host.Tap(0);
+        Assert.NotNull(pieceAt(0, 0));
     }
 
     [Fact]
