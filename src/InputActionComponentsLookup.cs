@@ -28,8 +28,7 @@ public static class InputActionComponentsLookup {
     public const int StartRound = 20;
 
     /// <summary>
-    /// Must equal the array lengths and the literal 21 passed to the InputActionContext base
-    /// constructor.
+    /// Must equal the array lengths.
     /// </summary>
     public const int TotalComponents = 21;
 

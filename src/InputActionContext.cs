@@ -6,7 +6,7 @@ public sealed class InputActionContext : Entitas.Context<InputActionEntity> {
     static Func<IEntity, IAERC> gp;
 
     public InputActionContext()
-        : base(21, 0, new ContextInfo("InputAction",InputActionComponentsLookup.componentNames,InputActionComponentsLookup.componentTypes), (entity) => new SafeAERC(entity))
+        : base(InputActionComponentsLookup.TotalComponents, 0, new ContextInfo("InputAction",InputActionComponentsLookup.componentNames,InputActionComponentsLookup.componentTypes), (entity) => new SafeAERC(entity))
     {
     }
 }
