@@ -1,6 +1,6 @@
 using Entitas;
 
 /// <summary>
-/// Called with the command entity and the new DropPiece fields (positionX, currentPieceId).
+/// Called with the command entity and the new DropPiece fields (currentPieceId, positionX).
 /// </summary>
-public interface ICommandDropPieceListener { void OnDropPiece(CommandEntity entity, int positionX, int currentPieceId); }
+public interface ICommandDropPieceListener { void OnDropPiece(CommandEntity entity, int currentPieceId, int positionX); }
