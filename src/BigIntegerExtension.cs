@@ -13,10 +13,10 @@ public static class BigIntegerExtension
     /// </summary>
     public static string ToBigNumberStringBase10(this BigInteger value, bool includeDecimals)
     {
-        var postiveExponent = value.ToString().Length - 1;
+        var positiveExponent = value.ToString().Length - 1;
         for (var i = numberAbbreviations.Length - 1; i >= 0; i--)
         {
-            if (postiveExponent >= i * 3 + 3)
+            if (positiveExponent >= i * 3 + 3)
             {
                 if (includeDecimals)
                 {
