@@ -15,7 +15,7 @@ public sealed class ResolveBoardCommandSystem : ReactiveSystem<CommandEntity>
     static ConfigService configService => AppServices.configService;
     static UserDataService userDataService => AppServices.userDataService;
     
-    readonly IGroup<GameEntity> _mergables;
+    readonly IGroup<GameEntity> _mergeables;
     readonly IGroup<GameEntity> _pieceScores;
     readonly IGroup<GameStateEntity> _matches;
     readonly Contexts _contexts;
@@ -28,7 +28,7 @@ public sealed class ResolveBoardCommandSystem : ReactiveSystem<CommandEntity>
         _contexts = contexts;
         // Candidates need the attempt-merge flag and a position, and must carry either a score or
         // the wildcard flag.
-        _mergables = contexts.game.GetGroup(GameMatcher
+        _mergeables = contexts.game.GetGroup(GameMatcher
             .AllOf(GameMatcher.AttemptMerge, GameMatcher.PositionX, GameMatcher.PositionY)
             .AnyOf(GameMatcher.PieceScore, GameMatcher.WildcardPiece)
         );
@@ -62,7 +62,7 @@ public sealed class ResolveBoardCommandSystem : ReactiveSystem<CommandEntity>
         // Clear visited set
         _visited.Clear();
         
-        foreach (var entity in _mergables.GetEntities(_groupBuffer))
+        foreach (var entity in _mergeables.GetEntities(_groupBuffer))
         {
             // Pieces already absorbed into an earlier match this pass are skipped, so each piece
             // joins at most one match.
