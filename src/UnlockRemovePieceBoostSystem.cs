@@ -22,9 +22,9 @@ public sealed class UnlockRemovePieceBoostSystem : ReactiveSystem<GameStateEntit
   }
 
   protected override void Execute(List<GameStateEntity> entities) {
-    var totalXpEvents = entities.SingleEntity();
+    var entity = entities.SingleEntity();
     // The unlocked check keeps the flag from being re-set and re-firing events.
-    if (totalXpEvents.totalXpEvents.value >= configService.gameConfig.unlockRemovePieceBoostAt &&
+    if (entity.totalXpEvents.value >= configService.gameConfig.unlockRemovePieceBoostAt &&
         !_contexts.gameState.isRemovePieceBoostUnlocked) {
       _contexts.gameState.isRemovePieceBoostUnlocked = true;
     }

@@ -22,9 +22,9 @@ public sealed class UnlockScoreMultiplierBoostSystem : ReactiveSystem<GameStateE
   }
 
   protected override void Execute(List<GameStateEntity> entities) {
-    var totalXpEvents = entities.SingleEntity();
+    var entity = entities.SingleEntity();
     // Checked against the flag so crossing the threshold again does nothing.
-    if (totalXpEvents.totalXpEvents.value >= configService.gameConfig.unlockScoreMultiplierBoostAt &&
+    if (entity.totalXpEvents.value >= configService.gameConfig.unlockScoreMultiplierBoostAt &&
         !_contexts.gameState.isScoreMultiplierBoostUnlocked) {
       _contexts.gameState.isScoreMultiplierBoostUnlocked = true;
     }
