@@ -46,7 +46,7 @@ public class AppController : MonoBehaviour
             localeService.NeedsGDPRConsent(localeService.CountryCode()))
         {
             _gdprPopup.gameObject.SetActive(true);
-            _gdprPopup.RequestConstent(consent => initializeRemainingServices());
+            _gdprPopup.RequestConsent(consent => initializeRemainingServices());
         }
         else
         {

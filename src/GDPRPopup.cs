@@ -22,7 +22,7 @@ public class GDPRPopup : MonoBehaviour
     /// <summary>
     /// Listeners are added per request and removed in hide, so repeated requests don't stack them.
     /// </summary>
-    public void RequestConstent(Action<int> onConsent)
+    public void RequestConsent(Action<int> onConsent)
     {
         okButton.onClick.AddListener(onOkClicked);
         closeButton.onClick.AddListener(onCloseClicked);
