@@ -32,8 +32,8 @@ public class SafeAreaCamera : AbstractSafeArea {
 
         // Scales the authored size by screen height over fitted height, so a fitted height smaller
         // than the screen widens the view.
-        var nextOrtoSize = Screen.height / targetMaxSize * _orthoSize;
-        Camera.main.orthographicSize = nextOrtoSize;
+        var nextOrthoSize = Screen.height / targetMaxSize * _orthoSize;
+        Camera.main.orthographicSize = nextOrthoSize;
 
         var deltaSize = Screen.height - safeArea.yMax - safeArea.yMin;
         var orthoDensity = Camera.main.orthographicSize / Screen.height;
