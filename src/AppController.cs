@@ -89,7 +89,7 @@ public class AppController : MonoBehaviour
         {
             if (paused)
             {
-                AppServices.trackingService.TracKSessionEnd();
+                AppServices.trackingService.TrackSessionEnd();
             }
             else
             {

@@ -45,7 +45,7 @@ public class TrackingService
         }
     }
 
-    public void TracKSessionEnd()
+    public void TrackSessionEnd()
     {
         // The duration is rounded to whole seconds, for example 12.6 becomes 13.
         var duration = (int)System.Math.Round(_timeService.time - _sessionStartedTime);
