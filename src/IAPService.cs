@@ -317,7 +317,7 @@ public class IAPService : IStoreListener
         );
     }
 
-    static void tracoIosPurchase(
+    static void trackIosPurchase(
         string productId,
         string currencyCode,
         int quantity,
