@@ -71,7 +71,7 @@ public class AudioService
     /// <summary>
     /// Only one of each clip can play each frame
     /// </summary>
-    public void QueueAudioWitchPitch(IAudioClip audioClip, float volume, float pitch)
+    public void QueueAudioWithPitch(IAudioClip audioClip, float volume, float pitch)
     {
         _audioQueue.Add(new AudioTuple(audioClip, volume, pitch));
     }
