@@ -124,7 +124,7 @@ public class PlayerPrefsUserData : IUserData
 	{
 		// -1 means the player has not answered yet; it differs from both 0 and 1, so an unanswered
 		// prompt is not taken as a no.
-		get { return PlayerPrefs.GetInt("gdprConsent", -1); }
+		get { return PlayerPrefs.GetInt("gdprConsent", (int)GdprConsent.Unknown); }
 
 		set { PlayerPrefs.SetInt("gdprConsent", value); }
 	}

@@ -22,7 +22,7 @@ public class TrackingService
         _tracker = tracker;
 
         // Any nonzero stored consent value counts as consent.
-        setGdprConsent(userDataService.gdprConsent != 0);
+        setGdprConsent(userDataService.gdprConsent != (int)GdprConsent.Denied);
     }
 
     void setGdprConsent(bool consent)

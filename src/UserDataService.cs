@@ -154,7 +154,7 @@ public class UserDataService : IUserData
 				{
 					// Reads back the stored value rather than the argument, so listeners see what
 					// was saved.
-					OnGdprConsent(_userData.gdprConsent == 1);
+					OnGdprConsent(_userData.gdprConsent == (int)GdprConsent.Granted);
 				}
 			}
 		}
