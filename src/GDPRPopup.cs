@@ -33,13 +33,13 @@ public class GDPRPopup : MonoBehaviour
     void onOkClicked()
     {   
         // Consent is stored as 1 for OK and 0 for close, then passed to the callback.
-        userDataService.gdprConsent = 1; 
+        userDataService.gdprConsent = (int)GdprConsent.Granted; 
         hide();
     }
 
     void onCloseClicked()
     {
-        userDataService.gdprConsent = 0; 
+        userDataService.gdprConsent = (int)GdprConsent.Denied; 
         hide();
     }
 
